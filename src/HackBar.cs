@@ -1,0 +1,115 @@
+using UnityEngine;
+
+/// <summary>
+/// Same as AlertBar but driven by the enemy's hack percent, stepping 0.05 at most every 0.166 s.
+/// </summary>
+public class HackBar : MonoBehaviour {
+	
+	public tk2dClippedSprite sprite;
+	public int whichslot;
+	public int enemynumber;
+	
+	private float MaxHP = 0;
+	private float currentHP = 0;
+	private float timer = 0;
+	
+	private float tempclip = 0;
+	private float targetclip = 0;
+	
+	public bool isincreasing;
+	private Rect spriteRec;
+	
+	private GameObject mygamecontrol;
+	private GameObject myhackbattleobj;
+	
+	public void MakeInvisible()
+	{
+		GetComponent<MeshRenderer>().enabled = false;
+		
+	}
+	
+	public void MakeVisible()
+	{
+		GetComponent<MeshRenderer>().enabled = true;
+		
+	}
+	
+	// Use this for initialization
+	void Start () 
+	{
+		sprite = GetComponent<tk2dClippedSprite>();
+		spriteRec = sprite.ClipRect;
+		spriteRec.y = 1.0f;
+		sprite.ClipRect = spriteRec;
+		tempclip = 0.0f;
+		isincreasing = true;
+		timer = 0.0f;
+		
+		// Objects named HackHackFill0 to HackHackFill2 choose their enemy slot from the name;
+		// other names keep the inspector value.
+		for(int i = 0; i < 3; i++)
+		{
+			if(name == ("HackHackFill" + i.ToString())) enemynumber = i;
+		}
+		
+		MaxHP = 100;
+		
+		mygamecontrol = GameObject.Find("GameControl");
+		myhackbattleobj = GameObject.Find("HackBattle");	
+	}
+	
+	public void StartBattle()
+	{
+		SetPercent(0.0f);
+		tempclip = 0;		
+		targetclip = 0;
+		
+	}
+	
+	public void SetPercent(float percent)
+	{
+		sprite.ClipRect = new Rect(0,0,percent,1f);
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		if (mygamecontrol.GetComponent<GameController>().mode == "Hack Battle")
+		{
+			timer += Time.deltaTime;
+			
+			currentHP = myhackbattleobj.GetComponent<HackGeneral>().hackpercent[enemynumber];
+			// Caps the fill at a full bar; values below zero pass through unchanged.
+			if(currentHP > MaxHP) currentHP = MaxHP;
+			
+			targetclip = currentHP/MaxHP;
+			
+			// Example: going from 1 down to 0.3 takes fourteen steps, about 2.3 s.
+			if(targetclip != tempclip && timer >= 0.166f)
+			{
+				timer -= 0.166f;
+				
+				if(targetclip < tempclip)
+				{
+					tempclip -= 0.05f;
+					
+					// Snaps onto the target so the bar never passes it and the loop of steps ends.
+					if(targetclip >= tempclip)
+					{
+						tempclip = targetclip;
+					}
+				}
+				else
+				{
+					tempclip += 0.05f;
+					if(targetclip <= tempclip)
+					{
+						tempclip = targetclip;
+					}
+				}
+				
+				SetPercent(tempclip);
+			}
+		}
+	}
+}

@@ -1,8 +1,6 @@
 using UnityEngine;
 
-public class AbilityData : MonoBehaviour {
-
-	public string[] name;
+public partial class AbilityData : MonoBehaviour {
 
 	/// <summary>
 	/// Returns the first index whose name equals findname, or -1 when none does; the scan always

@@ -2,29 +2,6 @@ using UnityEngine;
 
 public partial class GameController : MonoBehaviour
 {
-public string mode; 
-public string submode;
-public int chapter;
-public int money;
-public int whichfollowslot;
-/// <summary>
-/// The follow methods index 0 to 19, so this must hold at least twenty sprites.
-/// </summary>
-public GameObject[] mysprites;
-public StoryEvents theStoryEvents;
-public TextBoxChoice theChoiceBox;
-public HighlightMenu theChoiceResult;
-/// <summary>
-/// Story flags at fixed indices. This file reads or writes up to index 264, so the array must be
-/// longer than that.
-/// </summary>
-public bool[] story;
-/// <summary>
-/// Trail positions, indexed together with recordfacing and walktype.
-/// </summary>
-public Vector3[] leaderpos;
-public int[] recordfacing;
-public int[] walktype;
 
 /// <summary>
 /// Starts a fresh follow trail. It resets the buffers for the given facing, finds the party leader

@@ -118,6 +118,13 @@ public class IncomingEffects : MonoBehaviour {
     AddDamage(thedamage, thephys, thedark, thefire, theaqua, thewind, theearth);
   }
 
+  /// <summary>
+  /// Plain damage with no element, as a poison tick deals it.
+  /// </summary>
+  public void AddDamage(int thedamage) {
+    AddDamage(thedamage, false, false, false, false, false, false);
+  }
+
   public void AddDamage(int thedamage, bool thephys, bool thedark, bool thefire, bool theaqua, bool thewind, bool theearth) {
     int findspace = 0;
     bool foundspace = false;

@@ -4,6 +4,9 @@ using UnityEngine;
 
 public partial class RxEvents : MonoBehaviour
 {
+	// The table from a step's action name to its case in Update, built on first use.
+	private static Dictionary<string, int> ea;
+
 	/// <summary>
 	/// Runs the finale for the first chapter whose start flag is set and whose finale flag is not,
 	/// checked in this fixed order. For example, with story[4] and story[109] both true, story[9]

@@ -62,15 +62,36 @@ public partial class StoryEvents : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Sets whichstep to -1 before calling Next, so the first step Next reaches is step 0, assuming
-	/// Next increments first.
+	/// Sets whichstep to -1 before calling Next, so the first step Next reaches is step 0, as
+	/// Next increments first. The event counts as running before its first step, so an event
+	/// that ends at once leaves it cleared.
 	/// </summary>
 	public void Activate(int whichevent)
 	{		
 		currentevent = whichevent;
 		whichstep = -1;
-		Next();
 		GameObject.Find("GameControl").GetComponent<GameController>().iseventrunning = true;
+		Next();
+	}
+	
+	/// <summary>
+	/// Moves on to the next step of the running event and runs it; when the event has no further
+	/// step it ends with Finish. A talk (-2) has its text as its one step, which DummyEvent has
+	/// already started, so it ends once the text is done. Event 1 starts a new game: its step
+	/// ends the title screen and starts the opening scene. No other event has a script here.
+	/// </summary>
+	public void Next()
+	{
+		whichstep++;
+		if (currentevent == 1 && whichstep == 0)
+		{
+			EndTitle();
+			GameObject.Find("MyEvents").GetComponent<RxEvents>().StartGame();
+		}
+		else
+		{
+			Finish();
+		}
 	}
 	
 	// Load Battles

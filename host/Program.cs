@@ -1,0 +1,106 @@
+// The start: does the engine's part for the game. It registers the scenes of Scenes.cs, loads
+// the first one, runs the frame loop at a fixed step, turns typed words into the game's input
+// and prints, after each word, what would be drawn.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+public static class Program
+{
+	/// <summary>The fixed frame step, in seconds.</summary>
+	public const float FrameStep = 1f / 30f;
+	/// <summary>The frames that follow each typed word, so that the game acts on it.</summary>
+	public const int FramesPerWord = 45;
+
+	static readonly Dictionary<string, string> Buttons = new Dictionary<string, string>
+	{
+		{ "confirm", "Confirm" }, { "cancel", "Cancel" }, { "menu", "Menu" }, { "start", "Start" }
+	};
+
+	public static int Main(string[] args)
+	{
+		Boot();
+		Console.WriteLine(Screen());
+		string line;
+		while (!Engine.quit && (line = Console.ReadLine()) != null)
+		{
+			if (line.Trim() == string.Empty) continue;
+			if (!Send(line)) Console.WriteLine("unknown word: " + line.Trim());
+			else Console.WriteLine(Screen());
+		}
+		return 0;
+	}
+
+	/// <summary>Starts the game afresh: the first scene, then the frames of the start.</summary>
+	public static void Boot()
+	{
+		Engine.Clear();
+		Scenes.Register();
+		Engine.LoadFirstScene(Scenes.First);
+		Run(60);
+	}
+
+	public static void Run(int frames)
+	{
+		for (int i = 0; i < frames && !Engine.quit; i++) Engine.Step(FrameStep);
+	}
+
+	/// <summary>One typed word: a press and the frames after it, or "wait N".</summary>
+	public static bool Send(string line)
+	{
+		string[] word = line.Trim().ToLowerInvariant().Split(' ');
+		int frames;
+		if (word[0] == "wait" && word.Length == 2 && int.TryParse(word[1], out frames)) { Run(frames); return true; }
+		string button;
+		if (Buttons.TryGetValue(word[0], out button))
+		{
+			Engine.SetButton(button, true, true);
+			Run(1);
+			Engine.SetButton(button, false, false);
+		}
+		else if (word[0] == "up" || word[0] == "down" || word[0] == "left" || word[0] == "right")
+		{
+			string axis = word[0] == "up" || word[0] == "down" ? "Vertical" : "Horizontal";
+			Engine.SetAxis(axis, word[0] == "up" || word[0] == "right" ? 1f : -1f);
+			Run(1);
+			Engine.SetAxis(axis, 0f);
+		}
+		else return false;
+		Run(FramesPerWord);
+		return true;
+	}
+
+	/// <summary>The screen as text: each visible object that shows text or a sprite, top to bottom, and the song.</summary>
+	public static string Screen()
+	{
+		List<string> rows = new List<string>();
+		foreach (GameObject go in Engine.Objects.Where(Shown).OrderByDescending(o => o.transform.position.y).ThenBy(o => o.transform.position.x))
+		{
+			Vector3 at = go.transform.position;
+			rows.Add(string.Format("({0,4:0},{1,4:0}) {2}: {3}", at.x, at.y, go.name, Shows(go).Replace("\n", " / ")));
+		}
+		foreach (AudioSource source in Engine.Objects.SelectMany(o => o.GetComponents<AudioSource>()))
+		{
+			if (source.isPlaying && source.clip != null) rows.Add("song: " + source.clip.name);
+		}
+		return "--- frame " + Engine.frame + " ---\n" + string.Join("\n", rows);
+	}
+
+	static bool Shown(GameObject go)
+	{
+		MeshRenderer renderer = go.GetComponent<MeshRenderer>();
+		return go.activeInHierarchy && renderer != null && renderer.enabled && Shows(go) != string.Empty;
+	}
+
+	/// <summary>What an object draws: its committed text, else its clip's or sprite's name.</summary>
+	public static string Shows(GameObject go)
+	{
+		tk2dTextMesh text = go.GetComponent<tk2dTextMesh>();
+		if (text != null) return text.shown;
+		tk2dSpriteAnimator animator = go.GetComponent<tk2dSpriteAnimator>();
+		if (animator != null && animator.clipName != string.Empty) return animator.clipName;
+		tk2dBaseSprite sprite = go.GetComponent<tk2dBaseSprite>();
+		return sprite != null ? sprite.spriteName : string.Empty;
+	}
+}

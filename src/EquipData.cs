@@ -59,7 +59,7 @@ public class EquipData : UnityEngine.MonoBehaviour
 	/// Reset must run first. The SetUpEquip overloads leave unused effect slots and EquipProgramSet
 	/// untouched, so they only read as empty because Reset cleared them.
 	/// </summary>
-	private void Start()
+	protected virtual void Start()
 	{
 		Reset();
 		InitializeEquip();

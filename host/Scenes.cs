@@ -31,7 +31,7 @@ public static class Scenes
 			"MyTextBoxEdge: sprite",
 			"TextBoxText: ReceiveText text",
 			"TextBoxConfirmIcon: Blink sprite",
-			"MyTextManager: TextManager StoryCheck",
+			"MyTextManager: TextManager StoryCheck text",
 			"MyTextBoxChoice: TextBoxChoice tk2dClippedSprite MeshRenderer",
 			"MyTextBoxAnswerText{0-2}: SpriteText text",
 			"MyTextBoxChoiceText: SpriteText text",
@@ -41,14 +41,14 @@ public static class Scenes
 			"MapLoadCheck: StoryCheck",
 			"EncounterMeter: Encounter BasicAnimation Visible anim",
 			"BattleCount: text",
-			"MyNewTimeBar: NewTimeBar",
+			"MyNewTimeBar: NewTimeBar anim",
 			"PressABox: PressA",
 			"PressABoxText: ReceiveText text",
 			"MyEvents: RxEvents StoryEvents StoryCheck",
 			"MyGateData: GateData",
 			"MyMapControl: MapControl StoryCheck",
 			"FadeOut: FadeScreen StoryCheck sprite",
-			"MyNewMusic: CSCMusic NewMusicManager AudioSource AudioSource",
+			"MyNewMusic: CSCMusic NewMusicManager AudioSource*104",
 			"SoundEffects: NewSoundEffects MySoundEffects AudioSource",
 			"MyBattle: Battle",
 			"BattleAoE: MyBattleAoE",
@@ -106,7 +106,11 @@ public static class Scenes
 			foreach (string word in line.Substring(colon + 1).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
 			{
 				string expanded;
-				components.AddRange((Words.TryGetValue(word, out expanded) ? expanded : word).Split(' '));
+				string[] repeat = word.Split('*');
+				for (int i = 0; i < (repeat.Length > 1 ? int.Parse(repeat[1]) : 1); i++)
+				{
+					components.AddRange((Words.TryGetValue(repeat[0], out expanded) ? expanded : repeat[0]).Split(' '));
+				}
 			}
 			foreach (string each in Expand(name)) made.AddRange(Make(each, components));
 		}
@@ -163,6 +167,12 @@ public static class Scenes
 			Type t = f.FieldType;
 			if (t == typeof(string)) f.SetValue(c, string.Empty);
 			else if (t.IsArray && t.GetArrayRank() == 1) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
+			else if (typeof(Component).IsAssignableFrom(t) && t.Assembly == typeof(GameObject).Assembly)
+			{
+				// The inspector points a script at its own object's sprite, animator or text.
+				MethodInfo get = typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(t);
+				f.SetValue(c, get.Invoke(c.gameObject, null));
+			}
 			else if (t == typeof(AudioClip) || t == typeof(Texture2D))
 			{
 				UnityEngine.Object blank = (UnityEngine.Object)Activator.CreateInstance(t);

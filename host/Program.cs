@@ -90,6 +90,9 @@ public static class Program
 	static bool Shown(GameObject go)
 	{
 		MeshRenderer renderer = go.GetComponent<MeshRenderer>();
+		tk2dBaseSprite sprite = go.GetComponent<tk2dBaseSprite>();
+		if (go.GetComponent<ShadowText>() != null) return false;
+		if (sprite != null && (sprite.scale.x == 0f || sprite.scale.y == 0f || sprite.color.a == 0f)) return false;
 		return go.activeInHierarchy && renderer != null && renderer.enabled && Shows(go) != string.Empty;
 	}
 

@@ -13,7 +13,8 @@ public static class Scenes
 
 	// Each line: object name (a {a-b} range makes one object a number; Parent/Child makes a
 	// child), then the components. Short words: sprite = tk2dSprite MeshRenderer,
-	// anim = tk2dSprite tk2dSpriteAnimator MeshRenderer, text = tk2dTextMesh MeshRenderer.
+	// anim = tk2dSprite tk2dSpriteAnimator MeshRenderer, text = tk2dTextMesh MeshRenderer,
+	// clip = anim with a tk2dClippedSprite. A text that draws a shadow gets its ShadowText child.
 	static readonly Dictionary<string, string[]> Table = new Dictionary<string, string[]>
 	{
 		{ First, new string[] {
@@ -22,60 +23,89 @@ public static class Scenes
 		} },
 		{ "Scene0", new string[] {
 			"GameControl: GameController MySaveLoad StoryCheck",
-			"Sprite{0-19}: CharSprite MyCharacter",
-			"Sprite{0-19}/MySpriteVisual: SpriteVisual anim",
+			"Sprite{0-19}: CharSprite MyCharacter StoryCheck MyCharacter.isplayerchar=true",
+			"TextPortrait: NewTextPortrait anim",
 			"tk2dCameraUI:", "tk2dCameraMainMenu:", "tk2dCameraBattle:",
 			"Vita Border Up:", "Vita Border Down:", "Vita Border Left:", "Vita Border Right:",
-			"MyTextBox: TextBox tk2dClippedSprite MeshRenderer",
+			"MyTextBox: TextBox tk2dClippedSprite tk2dSpriteAnimator MeshRenderer",
 			"MyTextBoxName: SpriteText text",
-			"MyTextBoxEdge: sprite",
+			"MyTextBoxEdge: Visible sprite",
 			"TextBoxText: ReceiveText text",
 			"TextBoxConfirmIcon: Blink sprite",
 			"MyTextManager: TextManager StoryCheck text",
-			"MyTextBoxChoice: TextBoxChoice tk2dClippedSprite MeshRenderer",
-			"MyTextBoxAnswerText{0-2}: SpriteText text",
-			"MyTextBoxChoiceText: SpriteText text",
-			"MyTextBoxChoiceBoxBackground: sprite", "MyTextBoxChoiceEdge: sprite", "MyTextBoxChoiceEdgeBackground: sprite",
-			"MyTextBoxChoiceDark: sprite",
-			"MyTextBoxChoiceSelect: HighlightMenu sprite",
+			"MyTextBoxChoiceBox: TextBoxChoice Visible tk2dClippedSprite MeshRenderer",
+			"MyTextBoxChoiceText: ReceiveText text",
+			"MyTextBoxAnswerText{0-2}: ReceiveText text",
+			"MyTextBoxChoiceBoxBackground: TextBoxChoiceBackground Visible sprite",
+			"MyTextBoxChoiceBoxEdge: Visible sprite",
+			"MyTextBoxChoiceBoxEdgeBackground: Visible sprite",
+			"MyTextBoxChoiceDark: Visible sprite",
+			"MyTextBoxChoiceSelect: HighlightMenu Visible BasicAnimation anim",
 			"MapLoadCheck: StoryCheck",
 			"EncounterMeter: Encounter BasicAnimation Visible anim",
-			"BattleCount: text",
+			"BattleCount: ReceiveText text",
 			"MyNewTimeBar: NewTimeBar anim",
 			"PressABox: PressA",
 			"PressABoxText: ReceiveText text",
 			"MyEvents: RxEvents StoryEvents StoryCheck",
 			"MyGateData: GateData",
 			"MyMapControl: MapControl StoryCheck",
-			"FadeOut: FadeScreen StoryCheck sprite",
+			"FadeOut: FadeScreen StoryCheck anim FadeScreen.speed=1",
 			"MyNewMusic: CSCMusic NewMusicManager AudioSource*104",
 			"SoundEffects: NewSoundEffects MySoundEffects AudioSource",
 			"MyBattle: Battle",
-			"BattleAoE: MyBattleAoE",
+			"BattleAoE: MyBattleAoE anim",
 			"EnemyDB: EnemyData",
 			"MyAbilities: AbilityData",
 			"LVDB: NewLVData",
 			"MyEquipDB: NewEquipData",
 			"MyBattleMenu: BattleMenu",
-			"MyBattleMenuIcon{0-7}: BattleMenuIcon sprite",
+			"MyBattleMenuIcon{0-7}: BattleMenuIcon Visible anim",
+			"MyBattleMenuIcon{0-7}X: Visible anim",
 			"ResultsBox: sprite",
 		} },
 		{ "LSMainMenu", new string[] {
-			"MyNewMainMenu: NewTopMenu StoryCheck",
+			"MyNewMainMenu: NewTopMenu StoryCheck anim",
+			"MyItemDB: ItemData",
+			"NMenuLayer: BasicAnimation Visible anim",
+			"NMTopIcon{0-8}: BasicAnimation Visible anim",
+			"NMTopIconGlow: Visible sprite",
+			"NMPartySwap: BasicAnimation HighlightMenu Visible anim",
+			"NMHighlight{0-2}: HighlightMenu Visible BasicAnimation anim",
+			"NMText{0-34}: DisplayData text",
+			"NMSmallText{0-25}: DisplayData text",
+			"NMTutorialText{0-4}: DisplayData text",
+			"NMTextSupportName: DisplayData text",
+			"NMTextSupportDescription: DisplayData text",
+			"NMImage{0-49}: BasicAnimation Visible anim",
+			"NMClipImage{0-3}: BasicAnimation Visible XPBarStart clip",
+			"NMClipPortrait: BasicAnimation Visible anim",
+			"NMVerticalPortrait{0-3}: BasicAnimation Visible anim",
+			"NMAbilityIcon{0-5}: BattleMenuIcon Visible anim",
+			"NMScrollMenu: BasicAnimation MidscrollMenu Visible anim",
+			"NMScrollMenuArrow: BasicAnimation Visible anim",
+			"NMScrollMenuArrowUp: BasicAnimation Visible anim",
+			"NMScrollMenuArrowDown: BasicAnimation Visible anim",
+			"NMSupportBox: Visible sprite",
+			"NMSupportBoxSelect: Visible sprite",
+			"NMSupportPortrait: BasicAnimation Visible anim",
+			"VNMap0: BasicAnimation Visible anim",
+			"VNBackdrop: BasicAnimation Visible anim",
 		} },
 		{ "Title", new string[] {
+			"MapTitle: sprite",
 			"MyTitleMenu: TitleMenu Destroy",
 			"TitleScreen: MyTitle Visible BasicAnimation anim",
 			"TitleScreenBackground: MyTitle Visible sprite",
 			"TitleScreenBackground1: MyTitle Visible sprite",
 			"TitleScreenPSX: MyTitle Visible sprite",
 			"TitleScreenCredits: Visible sprite",
-			"ReverseArrow: BasicAnimation Visible anim",
-			"TSScrollMenu: MidscrollMenu Visible sprite",
-			"TSImage{0-24}: BasicAnimation Visible anim",
-			"TSHighlight{0-1}: HighlightMenu Visible BasicAnimation anim",
-			"TSText{0-10}: DisplayData text",
-			"TSSmallText{0-11}: DisplayData text",
+			"MyTitleMenu/ReverseArrow: BasicAnimation Visible anim",
+			"MyTitleMenu/TSScrollMenu: MidscrollMenu Visible sprite",
+			"MyTitleMenu/TSImage{0-24}: BasicAnimation Visible anim",
+			"MyTitleMenu/TSHighlight{0-1}: HighlightMenu Visible BasicAnimation anim",
+			"MyTitleMenu/TSText{0-10}: DisplayData text",
+			"MyTitleMenu/TSSmallText{0-11}: DisplayData text",
 		} },
 	};
 
@@ -84,10 +114,31 @@ public static class Scenes
 		{ "sprite", "tk2dSprite MeshRenderer" },
 		{ "anim", "tk2dSprite tk2dSpriteAnimator MeshRenderer" },
 		{ "text", "tk2dTextMesh MeshRenderer" },
+		{ "clip", "tk2dSprite tk2dClippedSprite tk2dSpriteAnimator MeshRenderer" },
 	};
+
+	/// <summary>Texts that draw a shadow copy of themselves through a ShadowText child.</summary>
+	static readonly HashSet<string> Shadowed = new HashSet<string> { "SpriteText", "DisplayData", "ReceiveText", "ReceiveTextFMV", "StandardText", "VisibleText", "GameTime", "BattleHPDisplay", "BattleLVDisplay", "BattleNextDisplay", "BattleEnergyDisplay", "BattleChickenDisplay" };
+
+	/// <summary>The party members' scenes, in the order of GameController.LoadAllyCharacter.</summary>
+	static readonly string[] Allies = { "Cthulhu", "Crystal", "Baba", "Belsnickel", "Chahn", "Dave", "Sue", "Psybe", "Zxorv", "Arete", "Finn", "Mecha" };
+
+	/// <summary>A party member's scene: the visual that attaches itself to its Sprite object.</summary>
+	static string[] Ally(int which)
+	{
+		return new string[] {
+			"MySpriteVisual: SpriteVisual Mirror anim SpriteVisual.isplayerchar=true SpriteVisual.targetload=Sprite" + which,
+			"MySpriteVisual/Turn: CharacterTurn Visible anim",
+			"MySpriteVisual/TopHyper: VisibleTopHyper anim",
+			"MySpriteVisual/BottomHyper: VisibleBottomHyper anim",
+			"MySpriteVisual/Ailment: VisibleAilment anim",
+			"MySpriteVisual/Damage: SpriteText text",
+		};
+	}
 
 	public static void Register()
 	{
+		for (int i = 0; i < Allies.Length; i++) Engine.RegisterScene("LS" + Allies[i], BuildAlly(i));
 		foreach (KeyValuePair<string, string[]> scene in Table)
 		{
 			string[] lines = scene.Value;
@@ -95,27 +146,52 @@ public static class Scenes
 		}
 	}
 
+	static Action BuildAlly(int which) { return delegate { Build(Ally(which)); }; }
+
 	static void Build(string[] lines)
 	{
 		List<Component> made = new List<Component>();
+		List<KeyValuePair<GameObject, string>> settings = new List<KeyValuePair<GameObject, string>>();
 		foreach (string line in lines)
 		{
 			int colon = line.LastIndexOf(':');
-			string name = line.Substring(0, colon);
 			List<string> components = new List<string>();
+			List<string> values = new List<string>();
 			foreach (string word in line.Substring(colon + 1).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
 			{
 				string expanded;
 				string[] repeat = word.Split('*');
-				for (int i = 0; i < (repeat.Length > 1 ? int.Parse(repeat[1]) : 1); i++)
+				if (word.Contains("=")) values.Add(word);
+				else for (int i = 0; i < (repeat.Length > 1 ? int.Parse(repeat[1]) : 1); i++)
 				{
 					components.AddRange((Words.TryGetValue(repeat[0], out expanded) ? expanded : repeat[0]).Split(' '));
 				}
 			}
-			foreach (string each in Expand(name)) made.AddRange(Make(each, components));
+			foreach (string each in Expand(line.Substring(0, colon)))
+			{
+				List<Component> parts = Make(each, components);
+				made.AddRange(parts);
+				foreach (string value in values) settings.Add(new KeyValuePair<GameObject, string>(parts[0].gameObject, value));
+			}
 		}
 		foreach (Component c in made) Serialize(c);
+		foreach (KeyValuePair<GameObject, string> setting in settings) Set(setting.Key, setting.Value);
 		Wire();
+	}
+
+	/// <summary>An inspector value, written Component.field=value.</summary>
+	static void Set(GameObject go, string setting)
+	{
+		string[] part = setting.Split('=');
+		string[] target = part[0].Split('.');
+		foreach (Component c in go.GetComponents<Component>())
+		{
+			if (c.GetType().Name != target[0]) continue;
+			FieldInfo f = c.GetType().GetField(target[1]);
+			f.SetValue(c, Convert.ChangeType(part[1], f.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+			return;
+		}
+		throw new ArgumentException("no component for " + setting + " on " + go.name);
 	}
 
 	/// <summary>Names with a {a-b} range, one for each number.</summary>
@@ -137,20 +213,30 @@ public static class Scenes
 		GameObject go = new GameObject(path.Substring(slash + 1));
 		if (slash >= 0) go.transform.parent = FindLoaded(path.Substring(0, slash)).transform;
 		List<Component> made = new List<Component>();
+		made.Add(go.transform);
 		foreach (string type in components)
 		{
 			Type t = typeof(GameController).Assembly.GetType(type) ?? typeof(GameObject).Assembly.GetType(type) ?? typeof(GameObject).Assembly.GetType("UnityEngine." + type);
 			if (t == null) throw new ArgumentException("no component " + type);
 			MethodInfo add = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(t);
 			made.Add((Component)add.Invoke(go, null));
+			if (Shadowed.Contains(type)) made.AddRange(Make(path + "/Shadow", new List<string> { "ShadowText", "tk2dTextMesh", "MeshRenderer" }));
 		}
 		return made;
 	}
 
-	static GameObject FindLoaded(string name)
+	/// <summary>An object by its path from a root object, as Parent/Child.</summary>
+	static GameObject FindLoaded(string path)
 	{
-		foreach (GameObject go in Engine.Objects) if (go.name == name && go.transform.parent == null) return go;
-		throw new ArgumentException("no object " + name);
+		string[] names = path.Split('/');
+		foreach (GameObject go in Engine.Objects)
+		{
+			if (go.name != names[0] || go.transform.parent != null) continue;
+			Transform at = go.transform;
+			for (int i = 1; i < names.Length && at != null; i++) at = at.Find(names[i]);
+			if (at != null) return at.gameObject;
+		}
+		throw new ArgumentException("no object " + path);
 	}
 
 	/// <summary>
@@ -197,7 +283,7 @@ public static class Scenes
 		{
 			GameController main = control.GetComponent<GameController>();
 			main.theFadeScreen = GameObject.Find("FadeOut").GetComponent<FadeScreen>();
-			main.theChoiceBox = GameObject.Find("MyTextBoxChoice").GetComponent<TextBoxChoice>();
+			main.theChoiceBox = GameObject.Find("MyTextBoxChoiceBox").GetComponent<TextBoxChoice>();
 			main.theChoiceResult = GameObject.Find("MyTextBoxChoiceSelect").GetComponent<HighlightMenu>();
 			main.theStoryEvents = GameObject.Find("MyEvents").GetComponent<StoryEvents>();
 			main.theGateData = GameObject.Find("MyGateData").GetComponent<GateData>();

@@ -199,6 +199,7 @@ namespace UnityEngine
 		static void Report(Exception e)
 		{
 			errors.Add(e);
+			Console.Error.WriteLine("error: " + e.GetType().Name + ": " + e.Message + FirstFrame(e));
 		}
 
 		static string FirstFrame(Exception e)

@@ -80,9 +80,13 @@ public static class Program
 			Vector3 at = go.transform.position;
 			rows.Add(string.Format("({0,4:0},{1,4:0}) {2}: {3}", at.x, at.y, go.name, Shows(go).Replace("\n", " / ")));
 		}
-		foreach (AudioSource source in Engine.Objects.SelectMany(o => o.GetComponents<AudioSource>()))
+		GameObject music = GameObject.Find("MyNewMusic");
+		if (music != null)
 		{
-			if (source.isPlaying && source.clip != null) rows.Add("song: " + source.clip.name);
+			foreach (AudioSource source in music.GetComponents<AudioSource>())
+			{
+				if (source.isPlaying && Scenes.Songs.Contains(source.clip.name)) rows.Add("song: " + source.clip.name);
+			}
 		}
 		return "--- frame " + Engine.frame + " ---\n" + string.Join("\n", rows);
 	}
@@ -96,7 +100,7 @@ public static class Program
 		return go.activeInHierarchy && renderer != null && renderer.enabled && Shows(go) != string.Empty;
 	}
 
-	/// <summary>What an object draws: its committed text, else its clip's or sprite's name.</summary>
+	/// <summary>What an object draws: its committed text, else its clip's or sprite's name; a sprite never named is a blank placeholder.</summary>
 	public static string Shows(GameObject go)
 	{
 		tk2dTextMesh text = go.GetComponent<tk2dTextMesh>();
@@ -104,6 +108,7 @@ public static class Program
 		tk2dSpriteAnimator animator = go.GetComponent<tk2dSpriteAnimator>();
 		if (animator != null && animator.clipName != string.Empty) return animator.clipName;
 		tk2dBaseSprite sprite = go.GetComponent<tk2dBaseSprite>();
-		return sprite != null ? sprite.spriteName : string.Empty;
+		if (sprite == null) return string.Empty;
+		return sprite.spriteName != string.Empty ? sprite.spriteName : "(blank)";
 	}
 }

@@ -25,6 +25,7 @@ public static class Scenes
 			"GameControl: GameController MySaveLoad StoryCheck",
 			"Sprite{0-19}: CharSprite MyCharacter StoryCheck MyCharacter.isplayerchar=true",
 			"TextPortrait: NewTextPortrait anim",
+			"NPC{0-78}: CharSprite MyCharacter StoryCheck IncomingEffects WanderData",
 			"tk2dCameraUI:", "tk2dCameraMainMenu:", "tk2dCameraBattle:",
 			"Vita Border Up:", "Vita Border Down:", "Vita Border Left:", "Vita Border Right:",
 			"MyTextBox: TextBox tk2dClippedSprite tk2dSpriteAnimator MeshRenderer",
@@ -32,7 +33,7 @@ public static class Scenes
 			"MyTextBoxEdge: Visible sprite",
 			"TextBoxText: ReceiveText text",
 			"TextBoxConfirmIcon: Blink sprite",
-			"MyTextManager: TextManager StoryCheck text",
+			"MyTextManager: TextManager StoryCheck tk2dTextMesh",
 			"MyTextBoxChoiceBox: TextBoxChoice Visible tk2dClippedSprite MeshRenderer",
 			"MyTextBoxChoiceText: ReceiveText text",
 			"MyTextBoxAnswerText{0-2}: ReceiveText text",
@@ -43,6 +44,7 @@ public static class Scenes
 			"MyTextBoxChoiceSelect: HighlightMenu Visible BasicAnimation anim",
 			"MapLoadCheck: StoryCheck",
 			"EncounterMeter: Encounter BasicAnimation Visible anim",
+			"EncounterMark: StartMark Visible anim",
 			"BattleCount: ReceiveText text",
 			"MyNewTimeBar: NewTimeBar anim",
 			"PressABox: PressA",
@@ -136,8 +138,35 @@ public static class Scenes
 		};
 	}
 
+	/// <summary>The maps of the game, as CSCMusic.WhichSong names them.</summary>
+	static readonly string[] Maps = { "Beach1", "Beach2", "Beach3", "Beach4", "Workshop1", "Workshop2", "Workshop3", "Workshop4", "Workshop5", "CandyDungeon1", "CandyDungeon2", "CandyDungeon3", "CandyDungeon4", "Camp1", "Camp2", "Camp3", "Camp4", "Camp5", "Street1", "Street2", "Street3", "Street4", "Street5", "StreetSecret", "Cave0", "Cave1", "Cave2", "Cave3", "Cave4", "Cave5", "Tree1", "Tree2", "Tree3", "Tree4", "Tree5", "Tree6", "Tree7", "Tree8", "Tree9", "Future1", "Future2", "Future3", "Future4", "Future5", "Future6", "Future7", "VNMap" };
+
+	/// <summary>
+	/// A map's scene holds its three layers of art; its "Stuff" scene holds the map's data and
+	/// its obstruction picture, a blank placeholder with no wall. The map's size is not in the
+	/// files: it is the 1024 square that CameraControl takes for testing.
+	/// </summary>
+	static string[] Map(string map)
+	{
+		return new string[] { "Map" + map + ": sprite", "MapForeground" + map + ": sprite", "MapShadow" + map + ": sprite" };
+	}
+
+	static readonly string[] MapStuff = {
+		"MapData: MapInfo MapInfo.width=1024 MapInfo.height=1024",
+		"Obstruction: Obstruction",
+	};
+
+	/// <summary>The songs of CSCMusic.FindSong; each names the placeholder clip of its slot.</summary>
+	public static readonly string[] Songs = { "Battle Theme", "Snow Dungeon", "Workshop", "Evil Dungeon", "Snow Dungeon Intro", "Carol of the Bels", "Mysterious Sim", "Title Screen", "Upbeat Sim", "Evil Dungeon Intro", "Boss Battle", "Boss Battle Intro", "Carol of the Bels Battle", "Carol of the Bels Battle Intro", "City Sim", "City Sim Intro", "Final Boss", "Unbreaking Bonds", "Victory", "Victory Intro", "Defeat" };
+
 	public static void Register()
 	{
+		foreach (string map in Maps)
+		{
+			string[] lines = Map(map);
+			Engine.RegisterScene(map, delegate { Build(lines); });
+			Engine.RegisterScene(map + "Stuff", delegate { Build(MapStuff); });
+		}
 		for (int i = 0; i < Allies.Length; i++) Engine.RegisterScene("LS" + Allies[i], BuildAlly(i));
 		foreach (KeyValuePair<string, string[]> scene in Table)
 		{
@@ -176,6 +205,11 @@ public static class Scenes
 		}
 		foreach (Component c in made) Serialize(c);
 		foreach (KeyValuePair<GameObject, string> setting in settings) Set(setting.Key, setting.Value);
+		foreach (Component c in made)
+		{
+			// A piece of the interface starts hidden until the code shows it.
+			if (c is Visible || c is NewTopMenu) c.GetComponent<MeshRenderer>().enabled = false;
+		}
 		Wire();
 	}
 
@@ -246,6 +280,12 @@ public static class Scenes
 	/// </summary>
 	static void Serialize(Component c)
 	{
+		AudioSource source = c as AudioSource;
+		if (source != null && source.clip == null)
+		{
+			source.clip = new AudioClip();
+			source.clip.name = c.name + " " + Array.IndexOf(c.GetComponents<AudioSource>(), source);
+		}
 		if (c.GetType().Assembly != typeof(GameController).Assembly) return;
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 		{
@@ -279,6 +319,12 @@ public static class Scenes
 			camera.disabled = true;
 		}
 		GameObject control = GameObject.Find("GameControl");
+		GameObject music = GameObject.Find("MyNewMusic");
+		if (music != null)
+		{
+			AudioSource[] slots = music.GetComponents<AudioSource>();
+			foreach (string song in Songs) slots[music.GetComponent<CSCMusic>().FindSong(song)].clip.name = song;
+		}
 		if (control != null && control.GetComponent<GameController>().theFadeScreen == null)
 		{
 			GameController main = control.GetComponent<GameController>();

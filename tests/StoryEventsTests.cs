@@ -1,0 +1,34 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>The rules of StoryEvents.Next, on the objects of the title screen.</summary>
+public class StoryEventsTests
+{
+	static StoryEvents Events { get { return GameObject.Find("MyEvents").GetComponent<StoryEvents>(); } }
+	static GameController Main { get { return GameObject.Find("GameControl").GetComponent<GameController>(); } }
+
+	[Fact]
+	public void AnEventWithNoScriptEndsAtOnce()
+	{
+		StartTests.Boot();
+		Events.Activate(5);
+		Assert.Equal(-1, Events.currentevent);
+		Assert.False(Main.iseventrunning);
+	}
+
+	[Fact]
+	public void ATalkEndsWhenItsTextIsDone()
+	{
+		StartTests.Boot();
+		GameObject.Find("MyTextManager").GetComponent<TextManager>().ControlDialogue(1);
+		Events.DummyEvent("Talk");
+		StartTests.Send("wait 30");
+		Assert.Equal(-2, Events.currentevent);
+		Assert.Contains("I'm Alyssa and I'm the star!", GameObject.Find("TextBoxText").GetComponent<tk2dTextMesh>().shown);
+		StartTests.Send("confirm");
+		Assert.Equal(-2, Events.currentevent);
+		Assert.Contains("Lauren's the name!", GameObject.Find("TextBoxText").GetComponent<tk2dTextMesh>().shown);
+		StartTests.Send("confirm");
+		Assert.Equal(-1, Events.currentevent);
+	}
+}

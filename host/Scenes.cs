@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
-public static class Scenes
+public static partial class Scenes
 {
 	/// <summary>The scene the player opens at launch; its name is not in the code.</summary>
 	public const string First = "Boot";
@@ -168,9 +168,18 @@ public static class Scenes
 			Engine.RegisterScene(map + "Stuff", delegate { Build(MapStuff); });
 		}
 		for (int i = 0; i < Allies.Length; i++) Engine.RegisterScene("LS" + Allies[i], BuildAlly(i));
-		foreach (KeyValuePair<string, string[]> scene in Table)
+		Dictionary<string, List<string>> scenes = new Dictionary<string, List<string>>();
+		foreach (Dictionary<string, string[]> part in new Dictionary<string, string[]>[] { Table, MenuTable, BattleTable, MapTable })
 		{
-			string[] lines = scene.Value;
+			foreach (KeyValuePair<string, string[]> scene in part)
+			{
+				if (!scenes.ContainsKey(scene.Key)) scenes[scene.Key] = new List<string>();
+				scenes[scene.Key].AddRange(scene.Value);
+			}
+		}
+		foreach (KeyValuePair<string, List<string>> scene in scenes)
+		{
+			string[] lines = scene.Value.ToArray();
 			Engine.RegisterScene(scene.Key, delegate { Build(lines); });
 		}
 	}
@@ -337,5 +346,13 @@ public static class Scenes
 			main.theBattle = GameObject.Find("MyBattle");
 			main.theEquipDB = GameObject.Find("MyEquipDB");
 		}
+		WireMenu();
+		WireBattle();
+		WireMap();
 	}
+
+	// The inspector references of the main menu, the battle and the map (Scenes.*.cs).
+	static partial void WireMenu();
+	static partial void WireBattle();
+	static partial void WireMap();
 }

@@ -1,24 +1,9 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 /// <summary>The start: the title screen and its four entries, through the host's objects.</summary>
 public class StartTests
 {
-	/// <summary>Starts the host afresh, with an empty save folder.</summary>
-	public static void Boot()
-	{
-		string saves = Path.Combine(Path.GetTempPath(), "saves-" + Guid.NewGuid().ToString("N"));
-		Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", saves);
-		Program.Boot();
-	}
-
-	public static void Send(params string[] words)
-	{
-		foreach (string word in words) Assert.True(Program.Send(word), word);
-	}
-
 	static TitleMenu Title { get { return GameObject.Find("MyTitleMenu").GetComponent<TitleMenu>(); } }
 	static HighlightMenu Highlight { get { return GameObject.Find("TSHighlight0").GetComponent<HighlightMenu>(); } }
 	static bool Shown(string name) { return GameObject.Find(name).GetComponent<MeshRenderer>().enabled; }
@@ -26,7 +11,7 @@ public class StartTests
 	[Fact]
 	public void TitleShowsFourEntriesAndTheHighlightMoves()
 	{
-		Boot();
+		Play.Boot();
 		Assert.Equal("Title", GameObject.Find("GameControl").GetComponent<GameController>().scenename);
 		string screen = Program.Screen();
 		foreach (string entry in new string[] { "TSImage0: TitleMenu_selections1_128x16/0", "TSImage1: TitleMenu_selections1_128x16/1", "TSImage2: TitleMenu_selections1_128x16/7", "TSImage3: TitleMenu_selections1_128x16/3" })
@@ -34,9 +19,9 @@ public class StartTests
 			Assert.Contains(entry, screen);
 		}
 		Assert.Equal(0, Highlight.cursor);
-		Send("down");
+		Play.Send("down");
 		Assert.Equal(1, Highlight.cursor);
-		Send("down", "up", "up");
+		Play.Send("down", "up", "up");
 		Assert.Equal(0, Highlight.cursor);
 		Assert.Empty(Engine.errors);
 	}
@@ -44,20 +29,20 @@ public class StartTests
 	[Fact]
 	public void NewGamePlaysTheOpeningIntoTheFirstMap()
 	{
-		Boot();
-		Send("confirm");
+		Play.Boot();
+		Play.Send("confirm");
 		Assert.Equal(4, Title.menulayer);
 		Assert.Contains("TSText0: For those who love story", Program.Screen());
-		Send("down", "confirm", "wait 60");
+		Play.Send("down", "confirm", "wait 60");
 		GameController main = GameObject.Find("GameControl").GetComponent<GameController>();
 		Assert.Equal(1, main.difficulty);
 		Assert.Null(GameObject.Find("MyTitleMenu"));
 		tk2dTextMesh box = GameObject.Find("TextBoxText").GetComponent<tk2dTextMesh>();
 		Assert.StartsWith("Twas the night before Christmas", box.shown);
-		Send("confirm");
+		Play.Send("confirm");
 		Assert.StartsWith("No stockings were hung", box.shown);
-		for (int i = 0; i < 80 && (main.scenename != "Beach1" || main.mode != "Map"); i++) Send("confirm");
-		Send("wait 60");
+		for (int i = 0; i < 80 && (main.scenename != "Beach1" || main.mode != "Map"); i++) Play.Send("confirm");
+		Play.Send("wait 60");
 		Assert.True(main.scenename == "Beach1", main.scenename + " " + main.mode + " " + GameObject.Find("MyEvents").GetComponent<RxEvents>().currentevent + " " + string.Join(" / ", Engine.errors));
 		Assert.Equal("Map", main.mode);
 		Assert.False(main.iseventrunning);
@@ -67,13 +52,13 @@ public class StartTests
 	[Fact]
 	public void ContinueWithNoSaveShowsFourEmptySlotsAndCancelReturns()
 	{
-		Boot();
-		Send("down", "confirm");
+		Play.Boot();
+		Play.Send("down", "confirm");
 		Assert.Equal(3, Title.menulayer);
 		for (int i = 5; i <= 8; i++) Assert.Equal("TitleMenu_SaveLoad_Box1", Program.Shows(GameObject.Find("TSImage" + i)));
-		Send("confirm");
+		Play.Send("confirm");
 		Assert.Equal(3, Title.menulayer);
-		Send("cancel");
+		Play.Send("cancel");
 		Assert.Equal(0, Title.menulayer);
 		Assert.Contains("TSImage3: TitleMenu_selections1_128x16/3", Program.Screen());
 	}
@@ -81,11 +66,11 @@ public class StartTests
 	[Fact]
 	public void CreditsShowAndConfirmReturns()
 	{
-		Boot();
-		Send("down", "down", "confirm");
+		Play.Boot();
+		Play.Send("down", "down", "confirm");
 		Assert.Equal(6, Title.menulayer);
 		Assert.True(Shown("TitleScreenCredits"));
-		Send("confirm");
+		Play.Send("confirm");
 		Assert.Equal(0, Title.menulayer);
 		Assert.False(Shown("TitleScreenCredits"));
 	}
@@ -93,10 +78,10 @@ public class StartTests
 	[Fact]
 	public void QuitEndsTheProgram()
 	{
-		Boot();
-		Send("down", "down", "down");
+		Play.Boot();
+		Play.Send("down", "down", "down");
 		Assert.False(Engine.quit);
-		Send("confirm");
+		Play.Send("confirm");
 		Assert.True(Engine.quit);
 	}
 }

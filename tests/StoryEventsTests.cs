@@ -10,7 +10,7 @@ public class StoryEventsTests
 	[Fact]
 	public void AnEventWithNoScriptEndsAtOnce()
 	{
-		StartTests.Boot();
+		Play.Boot();
 		Events.Activate(5);
 		Assert.Equal(-1, Events.currentevent);
 		Assert.False(Main.iseventrunning);
@@ -19,16 +19,16 @@ public class StoryEventsTests
 	[Fact]
 	public void ATalkEndsWhenItsTextIsDone()
 	{
-		StartTests.Boot();
+		Play.Boot();
 		GameObject.Find("MyTextManager").GetComponent<TextManager>().ControlDialogue(1);
 		Events.DummyEvent("Talk");
-		StartTests.Send("wait 30");
+		Play.Send("wait 30");
 		Assert.Equal(-2, Events.currentevent);
 		Assert.Contains("I'm Alyssa and I'm the star!", GameObject.Find("TextBoxText").GetComponent<tk2dTextMesh>().shown);
-		StartTests.Send("confirm");
+		Play.Send("confirm");
 		Assert.Equal(-2, Events.currentevent);
 		Assert.Contains("Lauren's the name!", GameObject.Find("TextBoxText").GetComponent<tk2dTextMesh>().shown);
-		StartTests.Send("confirm");
+		Play.Send("confirm");
 		Assert.Equal(-1, Events.currentevent);
 	}
 }

@@ -26,8 +26,6 @@ namespace UnityEngine
 		public static bool quit;
 		/// <summary>Errors that a script threw; the engine logs them and goes on, as Unity does.</summary>
 		public static List<Exception> errors = new List<Exception>();
-		/// <summary>The scenes loaded so far, in order.</summary>
-		public static List<string> loaded = new List<string>();
 
 		public static IEnumerable<GameObject> Objects { get { return objects.ToArray(); } }
 
@@ -35,7 +33,7 @@ namespace UnityEngine
 		public static void Clear()
 		{
 			objects.Clear(); behaviours.Clear(); coroutines.Clear(); destroyqueue.Clear();
-			loads.Clear(); scenes.Clear(); loaded.Clear(); errors.Clear();
+			loads.Clear(); scenes.Clear(); errors.Clear();
 			Input.held.Clear(); Input.pressed.Clear(); Input.axes.Clear();
 			Time.time = 0f; Time.deltaTime = 0f; frame = 0; quit = false;
 		}
@@ -56,7 +54,6 @@ namespace UnityEngine
 			loadingscene = scene;
 			try { if (scenes.TryGetValue(scene, out build)) build(); }
 			finally { loadingscene = null; }
-			loaded.Add(scene);
 		}
 
 		internal static AsyncOperation QueueLoad(string scene)
@@ -72,7 +69,6 @@ namespace UnityEngine
 			{
 				if (go.scene == scene && go.transform.parent == null) Object.Destroy(go);
 			}
-			loaded.Remove(scene);
 			AsyncOperation op = new AsyncOperation();
 			op.isDone = true;
 			return op;
@@ -196,7 +192,7 @@ namespace UnityEngine
 			catch (TargetInvocationException e) { Report(e.InnerException); }
 		}
 
-		static void Report(Exception e)
+		internal static void Report(Exception e)
 		{
 			errors.Add(e);
 			Console.Error.WriteLine("error: " + e.GetType().Name + ": " + e.Message + FirstFrame(e));

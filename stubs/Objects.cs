@@ -55,7 +55,7 @@ namespace UnityEngine
 		internal List<Component> components = new List<Component>();
 		internal bool activeself = true;
 		/// <summary>The scene that created the object; its unload removes it.</summary>
-		public string scene;
+		internal string scene;
 		public int layer { get; set; }
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
@@ -138,7 +138,7 @@ namespace UnityEngine
 				m.Invoke(c, value == null ? null : new object[] { value });
 				handled = true;
 			}
-			if (!handled) throw new MissingMethodException(name + " has no receiver for " + method);
+			if (!handled) Engine.Report(new MissingMethodException(name + " has no receiver for " + method));
 		}
 
 		/// <summary>Copies the object, its components with their field values, and its children.</summary>
@@ -171,8 +171,6 @@ namespace UnityEngine
 			foreach (Transform child in transform.children.ToArray()) child.gameObject.Copy(copy.transform);
 			return copy;
 		}
-
-		internal override string GetName() { return base.GetName(); }
 	}
 
 	public class Component : Object
@@ -211,7 +209,6 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
 		internal float waituntil;
-		internal AsyncOperation waitop;
 		internal bool done;
 	}
 
@@ -301,13 +298,12 @@ namespace UnityEngine
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;
 		public bool isPlaying { get; private set; }
-		public AudioClip lastoneshot { get; private set; }
 		public void Play() { isPlaying = true; }
 		public void PlayScheduled(double time) { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
 		public void Pause() { isPlaying = false; }
 		public void UnPause() { isPlaying = clip != null; }
-		public void PlayOneShot(AudioClip shot, float scale) { lastoneshot = shot; }
+		public void PlayOneShot(AudioClip shot, float scale) { }
 	}
 
 	public class AsyncOperation : YieldInstruction

@@ -16,7 +16,6 @@ namespace UnityEngine
 		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
 		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
-		public override string ToString() { return "(" + x.ToString("0.0") + ", " + y.ToString("0.0") + ")"; }
 	}
 
 	public struct Vector3
@@ -33,13 +32,12 @@ namespace UnityEngine
 		public static float Distance(Vector3 a, Vector3 b) { return (float)Math.Sqrt((a - b).SqrMagnitude()); }
 		public override bool Equals(object o) { return o is Vector3 && this == (Vector3)o; }
 		public override int GetHashCode() { return x.GetHashCode() ^ y.GetHashCode() << 2 ^ z.GetHashCode() >> 2; }
-		public override string ToString() { return "(" + x.ToString("0.0") + ", " + y.ToString("0.0") + ", " + z.ToString("0.0") + ")"; }
 	}
 
+	/// <summary>Rotation is not drawn; only the identity is used.</summary>
 	public struct Quaternion
 	{
-		public float x, y, z, w;
-		public static Quaternion identity { get { Quaternion q = new Quaternion(); q.w = 1f; return q; } }
+		public static Quaternion identity { get { return new Quaternion(); } }
 	}
 
 	public struct Color

@@ -141,10 +141,33 @@ namespace UnityEngine
 			if (!handled) Engine.Report(new MissingMethodException(name + " has no receiver for " + method));
 		}
 
-		/// <summary>Copies the object, its components with their field values, and its children.</summary>
+		/// <summary>
+		/// Copies the object, its components with their field values, and its children; a field
+		/// that points into the copied hierarchy points into the copy.
+		/// </summary>
 		internal GameObject Copy(Transform parent)
 		{
+			Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
+			GameObject copy = Copy(parent, copies);
+			foreach (Object o in copies.Values)
+			{
+				for (Type t = o.GetType(); t != typeof(Component) && t != typeof(GameObject); t = t.BaseType)
+				{
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						Object v = f.GetValue(o) as Object;
+						if (!ReferenceEquals(v, null) && copies.ContainsKey(v)) f.SetValue(o, copies[v]);
+					}
+				}
+			}
+			return copy;
+		}
+
+		GameObject Copy(Transform parent, Dictionary<Object, Object> copies)
+		{
 			GameObject copy = new GameObject(name);
+			copies[this] = copy;
+			copies[transform] = copy.transform;
 			copy.activeself = activeself;
 			copy.layer = layer;
 			copy.transform.parent = parent;
@@ -165,10 +188,11 @@ namespace UnityEngine
 				d.gameObject = copy;
 				d.destroyed = false;
 				if (d is Behaviour) ((Behaviour)d).ResetLife();
+				copies[c] = d;
 				copy.components.Add(d);
 				if (d is Behaviour) Engine.behaviours.Add(d as Behaviour);
 			}
-			foreach (Transform child in transform.children.ToArray()) child.gameObject.Copy(copy.transform);
+			foreach (Transform child in transform.children.ToArray()) child.gameObject.Copy(copy.transform, copies);
 			return copy;
 		}
 	}

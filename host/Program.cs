@@ -18,6 +18,8 @@ public static class Program
 		{ "confirm", "Confirm" }, { "cancel", "Cancel" }, { "menu", "Menu" }, { "start", "Start" }
 	};
 
+	static readonly string[] Directions = { "up", "down", "left", "right" };
+
 	public static int Main(string[] args)
 	{
 		Boot();
@@ -46,7 +48,7 @@ public static class Program
 		for (int i = 0; i < frames && !Engine.quit; i++) Engine.Step(FrameStep);
 	}
 
-	/// <summary>One typed word: a press and the frames after it, or "wait N".</summary>
+	/// <summary>One typed word: a press and the frames after it, a held direction ("left N", "run left N"), or "wait N".</summary>
 	public static bool Send(string line)
 	{
 		string[] word = line.Trim().ToLowerInvariant().Split(' ');
@@ -59,14 +61,30 @@ public static class Program
 			Run(1);
 			Engine.SetButton(button, false, false);
 		}
-		else if (word[0] == "up" || word[0] == "down" || word[0] == "left" || word[0] == "right")
+		else if (word[0] == "ltrigger" || word[0] == "rtrigger")
 		{
+			// The triggers are axes that press at +1 (left) and -1 (right), as GameController.GetInput reads them.
+			string trigger = word[0] == "ltrigger" ? "LTrigger2" : "RTrigger2";
+			Engine.SetAxis(trigger, word[0] == "ltrigger" ? 1f : -1f);
+			Run(1);
+			Engine.SetAxis(trigger, 0f);
+		}
+		else
+		{
+			// A direction is held one frame (one menu step), or N frames with "left N" (a walk);
+			// "run left N" holds Cancel with it, which runs on the map.
+			bool run = word[0] == "run";
+			if (run) word = word.Skip(1).ToArray();
+			int hold = 1;
+			if (word.Length == 0 || word.Length > 2 || !Directions.Contains(word[0])) return false;
+			if (word.Length == 2 && (!int.TryParse(word[1], out hold) || hold < 1)) return false;
 			string axis = word[0] == "up" || word[0] == "down" ? "Vertical" : "Horizontal";
 			Engine.SetAxis(axis, word[0] == "up" || word[0] == "right" ? 1f : -1f);
-			Run(1);
+			if (run) Engine.SetButton("Cancel", true, true);
+			Run(hold);
 			Engine.SetAxis(axis, 0f);
+			if (run) Engine.SetButton("Cancel", false, false);
 		}
-		else return false;
 		Run(FramesPerWord);
 		return true;
 	}

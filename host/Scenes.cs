@@ -23,9 +23,14 @@ public static partial class Scenes
 		} },
 		{ "Scene0", new string[] {
 			"GameControl: GameController MySaveLoad StoryCheck",
-			"Sprite{0-19}: CharSprite MyCharacter StoryCheck MyCharacter.isplayerchar=true",
+			// The four party members of NewLVData, in the order of GameController.LoadAllyCharacter;
+			// the other sprites have no name (MyCharacter.SetMaxHP looks every name up in NewLVData).
+			"Sprite0: CharSprite MyCharacter StoryCheck IncomingEffects MyCharacter.isplayerchar=true MyCharacter.myname=Cthulhu",
+			"Sprite1: CharSprite MyCharacter StoryCheck IncomingEffects MyCharacter.isplayerchar=true MyCharacter.myname=Crystal",
+			"Sprite2: CharSprite MyCharacter StoryCheck IncomingEffects MyCharacter.isplayerchar=true MyCharacter.myname=Baba",
+			"Sprite3: CharSprite MyCharacter StoryCheck IncomingEffects MyCharacter.isplayerchar=true MyCharacter.myname=Belsnickel",
+			"Sprite{4-19}: CharSprite MyCharacter StoryCheck IncomingEffects MyCharacter.isplayerchar=true",
 			"TextPortrait: NewTextPortrait anim",
-			"NPC{0-78}: CharSprite MyCharacter StoryCheck IncomingEffects WanderData",
 			"tk2dCameraUI:", "tk2dCameraMainMenu:", "tk2dCameraBattle:",
 			"Vita Border Up:", "Vita Border Down:", "Vita Border Left:", "Vita Border Right:",
 			"MyTextBox: TextBox tk2dClippedSprite tk2dSpriteAnimator MeshRenderer",
@@ -37,7 +42,7 @@ public static partial class Scenes
 			"MyTextBoxChoiceBox: TextBoxChoice Visible tk2dClippedSprite MeshRenderer",
 			"MyTextBoxChoiceText: ReceiveText text",
 			"MyTextBoxAnswerText{0-2}: ReceiveText text",
-			"MyTextBoxChoiceBoxBackground: TextBoxChoiceBackground Visible sprite",
+			"MyTextBoxChoiceBoxBackground: TextBoxChoiceBackground Visible tk2dClippedSprite MeshRenderer",
 			"MyTextBoxChoiceBoxEdge: Visible sprite",
 			"MyTextBoxChoiceBoxEdgeBackground: Visible sprite",
 			"MyTextBoxChoiceDark: Visible sprite",
@@ -47,7 +52,7 @@ public static partial class Scenes
 			"EncounterMark: StartMark Visible anim",
 			"BattleCount: ReceiveText text",
 			"MyNewTimeBar: NewTimeBar anim",
-			"PressABox: PressA",
+			"PressABox: PressA MeshRenderer",
 			"PressABoxText: ReceiveText text",
 			"MyEvents: RxEvents StoryEvents StoryCheck",
 			"MyGateData: GateData",
@@ -61,38 +66,8 @@ public static partial class Scenes
 			"MyAbilities: AbilityData",
 			"LVDB: NewLVData",
 			"MyEquipDB: NewEquipData",
-			"MyBattleMenu: BattleMenu",
 			"MyBattleMenuIcon{0-7}: BattleMenuIcon Visible anim",
-			"MyBattleMenuIcon{0-7}X: Visible anim",
-			"ResultsBox: sprite",
-		} },
-		{ "LSMainMenu", new string[] {
-			"MyNewMainMenu: NewTopMenu StoryCheck anim",
-			"MyItemDB: ItemData",
-			"NMenuLayer: BasicAnimation Visible anim",
-			"NMTopIcon{0-8}: BasicAnimation Visible anim",
-			"NMTopIconGlow: Visible sprite",
-			"NMPartySwap: BasicAnimation HighlightMenu Visible anim",
-			"NMHighlight{0-2}: HighlightMenu Visible BasicAnimation anim",
-			"NMText{0-34}: DisplayData text",
-			"NMSmallText{0-25}: DisplayData text",
-			"NMTutorialText{0-4}: DisplayData text",
-			"NMTextSupportName: DisplayData text",
-			"NMTextSupportDescription: DisplayData text",
-			"NMImage{0-49}: BasicAnimation Visible anim",
-			"NMClipImage{0-3}: BasicAnimation Visible XPBarStart clip",
-			"NMClipPortrait: BasicAnimation Visible anim",
-			"NMVerticalPortrait{0-3}: BasicAnimation Visible anim",
-			"NMAbilityIcon{0-5}: BattleMenuIcon Visible anim",
-			"NMScrollMenu: BasicAnimation MidscrollMenu Visible anim",
-			"NMScrollMenuArrow: BasicAnimation Visible anim",
-			"NMScrollMenuArrowUp: BasicAnimation Visible anim",
-			"NMScrollMenuArrowDown: BasicAnimation Visible anim",
-			"NMSupportBox: Visible sprite",
-			"NMSupportBoxSelect: Visible sprite",
-			"NMSupportPortrait: BasicAnimation Visible anim",
-			"VNMap0: BasicAnimation Visible anim",
-			"VNBackdrop: BasicAnimation Visible anim",
+			"MyBattleMenuIcon{0-7}X: BasicAnimation Visible anim",
 		} },
 		{ "Title", new string[] {
 			"MapTitle: sprite",
@@ -152,7 +127,8 @@ public static partial class Scenes
 	}
 
 	static readonly string[] MapStuff = {
-		"MapData: MapInfo MapInfo.width=1024 MapInfo.height=1024",
+		// NPC0-4 stay active on every map: they are the battles' enemy slots (GameController.SetUpBattle).
+		"MapData: MapInfo MapInfo.width=1024 MapInfo.height=1024 MapInfo.NPCTotal=5",
 		"Obstruction: Obstruction",
 	};
 
@@ -332,7 +308,12 @@ public static partial class Scenes
 		if (music != null)
 		{
 			AudioSource[] slots = music.GetComponents<AudioSource>();
-			foreach (string song in Songs) slots[music.GetComponent<CSCMusic>().FindSong(song)].clip.name = song;
+			foreach (string song in Songs)
+			{
+				// Songs that share a slot print as the first of them.
+				AudioClip clip = slots[music.GetComponent<CSCMusic>().FindSong(song)].clip;
+				if (Array.IndexOf(Songs, clip.name) < 0) clip.name = song;
+			}
 		}
 		if (control != null && control.GetComponent<GameController>().theFadeScreen == null)
 		{

@@ -7,8 +7,9 @@ public static partial class Scenes
 	static readonly Dictionary<string, string[]> BattleTable = new Dictionary<string, string[]>
 	{
 		{ "Scene0", new string[] {
-			// NPC0-4 are the battle's enemy slots (GameController.SetUpBattle), each with the
-			// visual its EnemySprite plays; the rest are the map's other NPCs.
+			// NPC0-4 are the battle's enemy slots (GameController.SetUpBattle); enemy marks them as
+			// enemies for MyCharacter (MapInfo clears it on the map's other NPCs). Each has the
+			// visual its EnemySprite plays and the text its damage shows in.
 			"NPC{0-4}: CharSprite MyCharacter StoryCheck IncomingEffects WanderData EnemySprite CharSprite.startwithvisual=true MyCharacter.enemy=1",
 			"NPC{5-78}: CharSprite MyCharacter StoryCheck IncomingEffects WanderData",
 			"NPC{0-4}/MySpriteVisual: SpriteVisual Mirror anim",
@@ -108,8 +109,9 @@ public static partial class Scenes
 
 	/// <summary>
 	/// The battle's inspector references: the controller's battle pieces, the enemies' ailment
-	/// marks, each enemy slot's visual, the effects that fighters play on their targets, and the battle sprites of the four members that NewLVData
-	/// knows (Sprite0-3), where their damage and heal numbers show.
+	/// marks, each enemy slot's visual, the effects that fighters play on their targets, and the
+	/// battle sprites of the four members that NewLVData knows (Sprite0-3), where their damage and
+	/// heal numbers show.
 	/// </summary>
 	static partial void WireBattle()
 	{

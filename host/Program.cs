@@ -114,6 +114,7 @@ public static class Program
 		MeshRenderer renderer = go.GetComponent<MeshRenderer>();
 		tk2dBaseSprite sprite = go.GetComponent<tk2dBaseSprite>();
 		if (go.GetComponent<ShadowText>() != null) return false;
+		if (Scenes.MainMenu.Contains(go) && GameObject.Find("tk2dCameraMainMenu") == null) return false;
 		if (sprite != null && (sprite.scale.x == 0f || sprite.scale.y == 0f || sprite.color.a == 0f)) return false;
 		return go.activeInHierarchy && renderer != null && renderer.enabled && Shows(go) != string.Empty;
 	}

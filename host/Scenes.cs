@@ -137,6 +137,7 @@ public static partial class Scenes
 
 	public static void Register()
 	{
+		MainMenu.Clear();
 		foreach (string map in Maps)
 		{
 			string[] lines = Map(map);
@@ -156,13 +157,17 @@ public static partial class Scenes
 		foreach (KeyValuePair<string, List<string>> scene in scenes)
 		{
 			string[] lines = scene.Value.ToArray();
-			Engine.RegisterScene(scene.Key, delegate { Build(lines); });
+			bool menu = scene.Key == "LSMainMenu";
+			Engine.RegisterScene(scene.Key, delegate { foreach (Component c in Build(lines)) if (menu) MainMenu.Add(c.gameObject); });
 		}
 	}
 
 	static Action BuildAlly(int which) { return delegate { Build(Ally(which)); }; }
 
-	static void Build(string[] lines)
+	/// <summary>The main menu's objects, which only the main menu's camera draws.</summary>
+	public static readonly HashSet<GameObject> MainMenu = new HashSet<GameObject>();
+
+	static List<Component> Build(string[] lines)
 	{
 		List<Component> made = new List<Component>();
 		List<KeyValuePair<GameObject, string>> settings = new List<KeyValuePair<GameObject, string>>();
@@ -196,6 +201,7 @@ public static partial class Scenes
 			if (c is Visible || c is NewTopMenu) c.GetComponent<MeshRenderer>().enabled = false;
 		}
 		Wire();
+		return made;
 	}
 
 	/// <summary>An inspector value, written Component.field=value.</summary>

@@ -1,4 +1,4 @@
-// The scenes' objects for the objects that a battle looks up, in the table form of Scenes.cs.
+// The scenes' objects that a battle looks up, in the table form of Scenes.cs.
 using System.Collections.Generic;
 using UnityEngine;
 

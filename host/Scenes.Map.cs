@@ -1,13 +1,9 @@
-// The scenes' objects for the objects of the maps: the party's surroundings, gates, examine spots, chests and the VN town, in the table form of Scenes.cs.
-using System.Collections.Generic;
+// The maps' part of the scenes: a map that a test registers with content of its own, and the
+// story events' choice box, which no code hands on.
 using UnityEngine;
 
 public static partial class Scenes
 {
-	static readonly Dictionary<string, string[]> MapTable = new Dictionary<string, string[]>
-	{
-	};
-
 	/// <summary>
 	/// Registers a map as its scene files would hold it: the three layers of art and its "Stuff"
 	/// scene with the given objects (MapData, Obstruction, chests...), the map's own lines when

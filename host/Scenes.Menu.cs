@@ -1,4 +1,4 @@
-// The scenes' objects for the main menu's scene, LSMainMenu, and the objects that its screens look up, in the table form of Scenes.cs.
+// The scenes' objects of the main menu's scene, LSMainMenu, and the objects that its screens look up, in the table form of Scenes.cs.
 using System.Collections.Generic;
 using UnityEngine;
 

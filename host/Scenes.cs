@@ -146,7 +146,7 @@ public static partial class Scenes
 		}
 		for (int i = 0; i < Allies.Length; i++) Engine.RegisterScene("LS" + Allies[i], BuildAlly(i));
 		Dictionary<string, List<string>> scenes = new Dictionary<string, List<string>>();
-		foreach (Dictionary<string, string[]> part in new Dictionary<string, string[]>[] { Table, MenuTable, BattleTable, MapTable })
+		foreach (Dictionary<string, string[]> part in new Dictionary<string, string[]>[] { Table, MenuTable, BattleTable })
 		{
 			foreach (KeyValuePair<string, string[]> scene in part)
 			{

@@ -15,7 +15,7 @@ namespace PreviewLabs
 		static string loadedfrom;
 
 		/// <summary>The file that holds the keys.</summary>
-		public static string FilePath
+		static string FilePath
 		{
 			get
 			{

@@ -28,17 +28,24 @@ public class MapTests
 		Events.SetSpritePosition("Sprite0", x, y, facing);
 	}
 
-	[Fact]
-	public void WalkRunAndTheFollowerTrails()
+	/// <summary>
+	/// A new game where Crystal joins beside the leader as the meeting on Beach1 leaves it
+	/// (DoMapStuff 0 and 1); the party's sprites are then enabled as a load enables them.
+	/// </summary>
+	static void NewGameWithCrystal()
 	{
 		Play.NewGame();
-		// Crystal joins beside the leader as the meeting on Beach1 leaves it (DoMapStuff 0 and 1);
-		// the party's sprites are then enabled as a load enables them.
 		Play.Main.story[200] = true;
 		Events.DoMapStuff(0);
 		Events.DoMapStuff(1);
 		Play.Main.DisableEnableMainSprites();
 		Play.Send("wait 30");
+	}
+
+	[Fact]
+	public void WalkRunAndTheFollowerTrails()
+	{
+		NewGameWithCrystal();
 		Vector3 camera = GameObject.Find("tk2dCamera").transform.position;
 		Play.Send("left 30");
 		Assert.Equal(536f - 75f, At(0).x, 1);
@@ -206,12 +213,7 @@ public class MapTests
 	[Fact]
 	public void TheFollowerKeepsTrailingWhenTheTrailBufferWraps()
 	{
-		Play.NewGame();
-		Play.Main.story[200] = true;
-		Events.DoMapStuff(0);
-		Events.DoMapStuff(1);
-		Play.Main.DisableEnableMainSprites();
-		Play.Send("wait 30");
+		NewGameWithCrystal();
 		// 450 frames of walking write 450 samples into the 400 of the ring; the follower still
 		// walks 16 samples behind.
 		int slot = Play.Main.whichfollowslot;

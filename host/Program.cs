@@ -84,6 +84,8 @@ public static class Program
 			Run(hold);
 			Engine.SetAxis(axis, 0f);
 			if (run) Engine.SetButton("Cancel", false, false);
+			// A walk has run its own frames, so a word can follow it at once (a dodge on the mark).
+			if (word.Length == 2) return true;
 		}
 		Run(FramesPerWord);
 		return true;

@@ -179,15 +179,10 @@ public class BattleTests
 		Assert.Empty(Engine.errors);
 	}
 
-	/// <summary>Walks left and right on the spot, a frame at a time, until the encounter mark shows (at most 2000 frames).</summary>
+	/// <summary>Walks left and right on the spot in short typed walks until the encounter mark shows (at most 2000 frames).</summary>
 	static void WalkToTheMark()
 	{
-		for (int f = 0; f < 2000 && !Meter.ismarkactive; f++)
-		{
-			Engine.SetAxis("Horizontal", f / 30 % 2 == 0 ? -1f : 1f);
-			Program.Run(1);
-		}
-		Engine.SetAxis("Horizontal", 0f);
+		for (int i = 0; i < 500 && !Meter.ismarkactive; i++) Play.Send(i / 8 % 2 == 0 ? "left 4" : "right 4");
 		Assert.True(Meter.ismarkactive);
 	}
 
@@ -201,10 +196,7 @@ public class BattleTests
 		float trigger = Meter.randomtriggervalue;
 		WalkToTheMark();
 		Assert.True(Meter.randomwalk >= trigger);
-		// The dodge window is shorter than a typed word's frames, so the press is one frame.
-		Engine.SetButton("Confirm", true, true);
-		Program.Run(1);
-		Engine.SetButton("Confirm", false, false);
+		Play.Send("confirm");
 		Assert.False(Meter.ismarkactive);
 		Assert.Equal(1, Meter.recentdodgesuccess);
 		Assert.Equal("Map", Play.Main.mode);

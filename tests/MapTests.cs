@@ -47,17 +47,17 @@ public class MapTests
 	{
 		NewGameWithCrystal();
 		Vector3 camera = GameObject.Find("tk2dCamera").transform.position;
-		Play.Send("left 30");
+		Play.Send("left 30", "wait 45");
 		Assert.Equal(536f - 75f, At(0).x, 1);
 		Assert.Equal(4, Char(0).facing);
 		Assert.Contains(string.Format("({0,4:0},{1,4:0}) MySpriteVisual", At(0).x, At(0).y), Program.Screen());
 		Assert.Equal(camera.x - 75f, GameObject.Find("tk2dCamera").transform.position.x, 1);
 		// The follower walks the leader's trail, 16 samples (40 units) behind.
 		Assert.Equal((501f, 240f), (At(1).x, At(1).y));
-		Play.Send("run left 30");
+		Play.Send("run left 30", "wait 45");
 		Assert.Equal(461f - 130f, At(0).x, 1);
 		Play.Main.defaultisrun = true;
-		Play.Send("down 30", "run down 30");
+		Play.Send("down 30", "wait 45", "run down 30", "wait 45");
 		Assert.Equal(240f - 130f - 75f, At(0).y, 1);
 		Assert.Empty(Engine.errors);
 	}
@@ -217,7 +217,7 @@ public class MapTests
 		// 450 frames of walking write 450 samples into the 400 of the ring; the follower still
 		// walks 16 samples behind.
 		int slot = Play.Main.whichfollowslot;
-		Play.Send("up 150", "down 150", "up 150");
+		Play.Send("up 150", "wait 45", "down 150", "wait 45", "up 150", "wait 45");
 		Assert.Equal((slot + 450) % 400, Play.Main.whichfollowslot);
 		Assert.Equal((536f, 240f + 375f), (At(0).x, At(0).y));
 		Assert.Equal((536f, 240f + 375f - 40f), (At(1).x, At(1).y));

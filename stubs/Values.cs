@@ -114,7 +114,7 @@ namespace UnityEngine
 		/// <summary>Restarts the sequence, so that a run can be repeated.</summary>
 		public static void InitState(int seed) { generator = new System.Random(seed); }
 		public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
+		public static float Range(float min, float max) { return min + generator.Next(0, 1 << 24) / (float)((1 << 24) - 1) * (max - min); }
 	}
 
 	public static class Time

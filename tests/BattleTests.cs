@@ -117,6 +117,30 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void AMemberBesideTheLeaderAddsTheProgramsTab()
+	{
+		// Crystal stands in the party as a load puts her there (GameController.LoadAllyCharacter,
+		// MyCharacter.RestartDemo), so SetUnites gives the leader her program.
+		StartBattle(() =>
+		{
+			GameObject.Find("Sprite1").GetComponent<CharSprite>().teamposition = 1;
+			Play.Main.LoadAllyCharacter(1);
+			Play.Send("wait 10");
+			MyCharacter crystal = GameObject.Find("Sprite1").GetComponent<MyCharacter>();
+			crystal.RestartDemo();
+			crystal.HP = crystal.TrueMaxHP();
+			Play.Main.DisableEnableMainSprites();
+		});
+		Until("Menu");
+		Assert.Equal("Sprite0", Play.Main.currentcharacter);
+		Play.Send("rtrigger");
+		Assert.Equal(2, Cursor.tabcursor);
+		Assert.Equal("ActionMenu_Skill__Prog_ONLY_progSelect", Shows("MyBattleMenu"));
+		Assert.Equal("Call Kraken", Shows("NameText"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void EnemiesActWithTheirOwnAbilitiesOnTheParty()
 	{
 		StartBattle();

@@ -84,13 +84,13 @@ namespace UnityEngine
 		public int height { get; set; }
 	}
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { UpperLeft, UpperCenter, LowerLeft, LowerRight }
 
-	public enum ThreadPriority { Low, BelowNormal, Normal, High }
+	public enum ThreadPriority { BelowNormal, Normal, High }
 
 	public enum KeyCode
 	{
-		None, A, D, I, J, K, L, N, O, P, Q, S, Y, Escape,
+		A, D, I, J, K, L, N, O, P, Q, S, Y, Escape,
 		Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8,
 		UpArrow, DownArrow, LeftArrow, RightArrow
 	}

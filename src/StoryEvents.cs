@@ -77,14 +77,16 @@ public partial class StoryEvents : MonoBehaviour
 	/// <summary>
 	/// Moves on to the next step of the running event and runs it; when the event has no further
 	/// step it ends with Finish. A talk (-2) has its text as its one step, which DummyEvent has
-	/// already started, so it ends once the text is done. Event 1 starts a new game: its step
-	/// ends the title screen and starts the opening scene. No other event has a script here.
+	/// already started, so it ends once the text is done. Event 1 starts a new game: it covers
+	/// the screen, then ends the title screen and starts the opening scene, whose first fade
+	/// reveals it. No other event has a script here.
 	/// </summary>
 	public void Next()
 	{
 		whichstep++;
 		if (currentevent == 1 && whichstep == 0)
 		{
+			GameObject.Find("FadeOut").GetComponent<FadeScreen>().BlackOut();
 			EndTitle();
 			GameObject.Find("MyEvents").GetComponent<RxEvents>().StartGame();
 		}

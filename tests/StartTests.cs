@@ -33,7 +33,7 @@ public class StartTests
 		Play.Send("confirm");
 		Assert.Equal(4, Title.menulayer);
 		Assert.Contains("TSText0: For those who love story", Program.Screen());
-		Play.Send("down", "confirm", "wait 60");
+		Play.Send("down", "confirm", "wait 200");
 		GameController main = GameObject.Find("GameControl").GetComponent<GameController>();
 		Assert.Equal(1, main.difficulty);
 		Assert.Null(GameObject.Find("MyTitleMenu"));
@@ -46,6 +46,30 @@ public class StartTests
 		Assert.True(main.scenename == "Beach1", main.scenename + " " + main.mode + " " + GameObject.Find("MyEvents").GetComponent<RxEvents>().currentevent + " " + string.Join(" / ", Engine.errors));
 		Assert.Equal("Map", main.mode);
 		Assert.False(main.iseventrunning);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void NewGameAfterTheTitleHasFadedInPlaysTheOpening()
+	{
+		Play.Boot();
+		Play.Send("wait 300", "confirm", "confirm", "wait 200");
+		tk2dTextMesh box = GameObject.Find("TextBoxText").GetComponent<tk2dTextMesh>();
+		Assert.StartsWith("Twas the night before Christmas", box.shown);
+		Play.Send("confirm");
+		Assert.StartsWith("No stockings were hung", box.shown);
+	}
+
+	[Fact]
+	public void NewGameAfterQuittingToTheTitlePlaysTheOpeningIntoTheFirstMap()
+	{
+		Play.NewGame();
+		Play.Send("start", "down", "confirm", "wait 100");
+		Assert.Equal("Title", Play.Main.scenename);
+		Play.Send("confirm", "confirm", "wait 60");
+		for (int i = 0; i < 80 && (Play.Main.scenename != "Beach1" || Play.Main.mode != "Map"); i++) Play.Send("confirm");
+		Assert.Equal("Beach1", Play.Main.scenename);
+		Assert.Equal("Map", Play.Main.mode);
 		Assert.Empty(Engine.errors);
 	}
 

@@ -769,9 +769,12 @@ public partial class GameController : MonoBehaviour {
 		}
 		
 		// Sprite 0 is the only party member in a new game, and it is placed at team position 0.
+		// Every member gets the level and equipment that it joins with later.
 		LoadAllyCharacter(0);
 		mysprites[0].GetComponent<CharSprite>().teamposition = 0;
-		mysprites[0].GetComponent<MyCharacter>().RestartDemo();
+		for(int i=0;i<20;i++){
+			mysprites[i].GetComponent<MyCharacter>().RestartDemo();
+		}
 		SetUpDemoEquipment();
 		
 		DisableEnableMainSprites();

@@ -141,6 +141,31 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void ANewGamesCrystalJoinsAtTheMeetingWithHerLevelAndPiecesAndFightsToTheResults()
+	{
+		Play.NewGame();
+		Cthulhu.AbilityName[0] = "Slash";
+		UnityEngine.Random.InitState(1);
+		RxEvents events = GameObject.Find("MyEvents").GetComponent<RxEvents>();
+		// As MapControl starts the meeting on Beach1; its tutorial battle comes first.
+		Play.Main.story[200] = true;
+		events.NoChoices(events.MeetCrystal);
+		events.StartEvent();
+		for (int i = 0; i < 40 && Play.Main.mode != "Battle"; i++) Play.Send("confirm");
+		Fight("Victory");
+		for (int i = 0; i < 80 && Play.Main.mode != "Map"; i++) Play.Send("confirm");
+		MyCharacter crystal = GameObject.Find("Sprite1").GetComponent<MyCharacter>();
+		Assert.Equal(1, crystal.GetComponent<CharSprite>().teamposition);
+		Assert.Equal((70, 22), (crystal.LV, crystal.NextXP));
+		Assert.Equal(new string[] { "Basic Wand", "Simple Robe", "Plain Cloak" }, crystal.EquipmentSlotted.Take(3));
+		Play.Send("menu", "down", "confirm");
+		Fight("Victory");
+		Assert.Equal("Sprite1", TheBattle.partytag[1]);
+		Assert.StartsWith("You gained", Shows("XPGainedText"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void EnemiesActWithTheirOwnAbilitiesOnTheParty()
 	{
 		StartBattle();

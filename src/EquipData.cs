@@ -652,7 +652,7 @@ public class EquipData : UnityEngine.MonoBehaviour
 	/// Three-effect item with no program set. Slots 3 and 4 keep whatever Reset left there (empty
 	/// name, value 0). This is used for weapons and accessories.
 	/// </summary>
-	private void SetUpEquip(string thename, string thecategory, string thedescription, int thecost, string thepassive0, int thevalue0, string thepassive1, int thevalue1, string thepassive2, int thevalue2)
+	protected void SetUpEquip(string thename, string thecategory, string thedescription, int thecost, string thepassive0, int thevalue0, string thepassive1, int thevalue1, string thepassive2, int thevalue2)
 	{
 		name[current] = thename;
 		EquipCategory[current] = thecategory;

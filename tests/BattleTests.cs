@@ -187,6 +187,9 @@ public class BattleTests
 		// The Beach enemies carry no money (EnemyData gives money to a few older enemies only),
 		// so the first gull carries 5, as a Crab does.
 		Enemy(0).money = 5;
+		// The leader's pieces add no power, so at level 4 only weakened enemies fall to him.
+		Until("Menu");
+		for (int i = 0; i < 3; i++) Enemy(i).HP = 1;
 		int money = Play.Main.money;
 		Fight("Victory");
 		// 5 doubled on the first difficulty; 15 XP (5 a gull, 5 the golem): 2 to level 5, 13 left.

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -70,34 +71,63 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void EquipSwapsAWeaponTheStatsFollowAndTheOldOneIsFreeAgain()
+	public void EquipSwapsToAHandedOutPieceWithItsOwnTextAndTheOldOneIsFreeAgain()
 	{
 		Play.NewGame();
-		// NewEquipData has no rows for this game's party (its categories are the older cast's), so
-		// the test files two of its weapons under the leader's category and gives the party one of each.
-		int baton = Equips.FindEquip("Stun Baton"), stick = Equips.FindEquip("Speed Stick");
-		Equips.EquipCategory[baton] = Equips.EquipCategory[stick] = "Cthulhu Weapon";
-		Play.Main.equip[baton] = Play.Main.equip[stick] = 1;
-		int power = Cthulhu.TruePower();
+		// As the story's "Equipment" step hands a piece out (RxEvents.12.cs).
+		Play.Main.AddEquipmentOnlyOne("Blazing Sword");
+		int rusty = Equips.FindEquip("Rusty Sword"), blazing = Equips.FindEquip("Blazing Sword");
 		Play.Send("menu", "left", "confirm", "confirm");
 		Assert.Equal("Equip", Play.Main.submode);
 		Assert.Equal("Rusty Sword", Shows("NMText12"));
+		Assert.Equal("Cthulhu Weapon", Equips.EquipCategory[rusty]);
 		// The weapon slot lists the worn piece, then the owned ones in the table's order.
-		Play.Send("confirm", "down");
-		Assert.Equal("Sub-Equip", Play.Main.submode);
-		Assert.Equal("Stun Baton", Shows("NMText14"));
-		Assert.Equal(Equips.EquipDescription[baton], Shows("NMSmallText1"));
-		Assert.Equal(Equips.PassiveDescription[Equips.SearchForPassiveInfo(Equips.EffectName[baton, 0])], Shows("NMSmallText0"));
 		Play.Send("confirm");
-		Assert.Equal("Stun Baton", Cthulhu.EquipmentSlotted[0]);
-		Assert.Equal(power - Equips.Power[Equips.FindEquip("Rusty Sword")] + Equips.Power[baton], Cthulhu.TruePower());
-		Play.Send("confirm", "down", "confirm");
-		Assert.Equal("Speed Stick", Cthulhu.EquipmentSlotted[0]);
+		Assert.Equal("Sub-Equip", Play.Main.submode);
+		Assert.Equal(string.Empty, Shows("NMSmallText1"));
+		Play.Send("down");
+		Assert.Equal("Blazing Sword", Shows("NMText14"));
+		Assert.Equal("This weapon for Cthulhu boosts his fire damage.", Shows("NMSmallText1"));
+		Play.Send("confirm");
+		Assert.Equal("Blazing Sword", Cthulhu.EquipmentSlotted[0]);
+		Assert.Equal("Blazing Sword", Shows("NMText12"));
 		Play.Send("confirm");
 		// The weapon taken off is back among the owned pieces that are free to equip.
-		Assert.Equal(1, Play.Main.accessequip[baton]);
-		Assert.Equal(0, Play.Main.accessequip[stick]);
-		Assert.Equal("Stun Baton", Shows("NMText14"));
+		Assert.Equal(1, Play.Main.accessequip[rusty]);
+		Assert.Equal(0, Play.Main.accessequip[blazing]);
+		Assert.Equal("Rusty Sword", Shows("NMText14"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void AHandedOutPieceIsListedForItsOwnMemberAndSlotOnly()
+	{
+		Play.NewGame();
+		RxEvents events = GameObject.Find("MyEvents").GetComponent<RxEvents>();
+		events.DoMapStuff(0);
+		events.DoMapStuff(2);
+		// Dresses both: "This armor for Crystal …" and "This armor for Baba …".
+		Play.Main.AddEquipmentOnlyOne("Necro Dress");
+		Play.Main.AddEquipmentOnlyOne("Swift Dress");
+		Play.Send("menu");
+		for (int who = 0; who < 3; who++)
+		{
+			Play.Send("left", "confirm");
+			for (int i = 0; i < who; i++) Play.Send("right");
+			Play.Send("confirm");
+			Assert.Equal(who, Menu.who);
+			for (int slot = 0; slot < 3; slot++)
+			{
+				if (slot > 0) Play.Send("down");
+				Play.Send("confirm");
+				MidscrollMenu list = Menu.theLowerMenu.GetComponent<MidscrollMenu>();
+				string[] listed = list.choicestring.Take(list.currentstring).ToArray();
+				Assert.Equal(who == 1 && slot == 1, listed.Contains("Necro Dress"));
+				Assert.Equal(who == 2 && slot == 1, listed.Contains("Swift Dress"));
+				Play.Send("cancel");
+			}
+			Play.Send("cancel");
+		}
 		Assert.Empty(Engine.errors);
 	}
 

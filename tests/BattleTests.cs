@@ -119,15 +119,14 @@ public class BattleTests
 	[Fact]
 	public void AMemberBesideTheLeaderAddsTheProgramsTab()
 	{
-		// Crystal stands in the party as a load puts her there (GameController.LoadAllyCharacter,
-		// MyCharacter.RestartDemo), so SetUnites gives the leader her program.
+		// Crystal stands in the party as a load puts her there (GameController.LoadAllyCharacter;
+		// the new game gave her her level), so SetUnites gives the leader her program.
 		StartBattle(() =>
 		{
 			GameObject.Find("Sprite1").GetComponent<CharSprite>().teamposition = 1;
 			Play.Main.LoadAllyCharacter(1);
 			Play.Send("wait 10");
 			MyCharacter crystal = GameObject.Find("Sprite1").GetComponent<MyCharacter>();
-			crystal.RestartDemo();
 			crystal.HP = crystal.TrueMaxHP();
 			Play.Main.DisableEnableMainSprites();
 		});

@@ -20,10 +20,16 @@ public static class Play
 
 	public static GameController Main { get { return GameObject.Find("GameControl").GetComponent<GameController>(); } }
 
-	/// <summary>New Game on the first difficulty, then confirm through the opening until the party stands on its first map.</summary>
+	/// <summary>A fresh start, then a new game from its title.</summary>
 	public static void NewGame()
 	{
 		Boot();
+		NewGameFromTheTitle();
+	}
+
+	/// <summary>New Game on the first difficulty, then confirm through the opening until the party stands on its first map.</summary>
+	public static void NewGameFromTheTitle()
+	{
 		Send("confirm", "confirm", "wait 60");
 		for (int i = 0; i < 80 && (Main.scenename != "Beach1" || Main.mode != "Map"); i++) Send("confirm");
 		Send("wait 60");

@@ -66,8 +66,7 @@ public class StartTests
 		Play.NewGame();
 		Play.Send("start", "down", "confirm", "wait 100");
 		Assert.Equal("Title", Play.Main.scenename);
-		Play.Send("confirm", "confirm", "wait 60");
-		for (int i = 0; i < 80 && (Play.Main.scenename != "Beach1" || Play.Main.mode != "Map"); i++) Play.Send("confirm");
+		Play.NewGameFromTheTitle();
 		Assert.Equal("Beach1", Play.Main.scenename);
 		Assert.Equal("Map", Play.Main.mode);
 		Assert.Empty(Engine.errors);

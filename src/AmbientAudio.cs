@@ -440,7 +440,7 @@ public class AmbientAudio : MonoBehaviour {
 						// The distance is measured from the leader's truncated position to the
 						// zone centre.
 						mydistance = Vector2.Distance(leaderpos, new Vector2(centerpositionx[i], centerpositiony[i]));
-						if(mydistance <= mindistance[i]) continue;
+						if(mydistance <= mindistance[i]) { myvolume[whichsong[i]] = 1f; continue; }
 						else if(mydistance > maxdistance[i]) continue;
 						else if(mydistance <= maxdistance[i]){
 							

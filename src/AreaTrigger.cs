@@ -146,9 +146,8 @@ public class AreaTrigger : MonoBehaviour {
 			//While in this loop, the thing HAS been activated
 			else if (flee)
 			{
-				// Movement stops on x alone. The snap below also sets y, so y lands on target only
-				// through the snap.
-				if (transform.position.x != mytarget.x)
+				// Movement stops once both x and y are on target. The snap below sets both.
+				if (transform.position.x != mytarget.x || transform.position.y != mytarget.y)
 				{
 					transform.Translate(Time.deltaTime * xspeed, Time.deltaTime * yspeed, 0);
 					// The overshoot test uses diffx's sign, so it catches passing the target in
@@ -160,12 +159,16 @@ public class AreaTrigger : MonoBehaviour {
 							transform.position = new Vector3(mytarget.x, mytarget.y, transform.position.z);
 						}
 					}
-					else
+					else if (diffx > 0)
 					{
 						if (transform.position.x >= mytarget.x)
 						{
 							transform.position = new Vector3(mytarget.x, mytarget.y, transform.position.z);
 						}
+					}
+					else if ((diffy < 0 && transform.position.y <= mytarget.y) || (diffy > 0 && transform.position.y >= mytarget.y))
+					{
+						transform.position = new Vector3(mytarget.x, mytarget.y, transform.position.z);
 					}
 				}
 				if (transform.position.x == mytarget.x)

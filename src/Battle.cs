@@ -69,6 +69,7 @@ public class Battle : MonoBehaviour
 	public void SetUpBattle(int whichbattle)
 	{
 
+		this.whichbattle=whichbattle;
 		Reset();
 	
 	}
@@ -761,8 +762,8 @@ public class Battle : MonoBehaviour
 			while(alldone==false)
 			{
 				lastx=100000000f;
-				// The vertical pass starts lasty at -1, so it looks for the largest y first.
-				lasty=-1;
+				// The vertical pass starts lasty below any position, so it looks for the largest y first.
+				lasty=float.NegativeInfinity;
 				for(int i=0;i<20;i++)
 				{
 					if(donewith[i]==false)
@@ -899,7 +900,7 @@ public class Battle : MonoBehaviour
 			while(alldone==false)
 			{
 				lastx=100000000f;
-				lasty=-1;
+				lasty=float.NegativeInfinity;
 				for(int i=0;i<4;i++)
 				{
 					if(donewith[i]==false)

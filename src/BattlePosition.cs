@@ -2622,9 +2622,8 @@ public void SendRunPositionEnemy(int whichenemy, int x, int y)
                 SendRunPositionEnemyAbsolute(1, 374, 200);
                 SendRunPositionEnemyAbsolute(2, 610, 200);
 
-                // The camera is aimed at a fixed y of 700, well above every spot placed here (y
-                // 163 to 202).
-                SetUpCamera(489, 700, 0.5f);
+                // The camera frames the spots placed here (y 163 to 202).
+                SetUpCamera();
                 break;
             //======================================================================================================================MECHA9OUTSIDE
             case "Mecha9Outside":

@@ -539,8 +539,8 @@ public class CSCMusic : MonoBehaviour {
 			case "Boss Battle":
 				battleintrosong = "Boss Battle Intro";
 				break;
-			case "Carol of the Bels":
-				battleintrosong = "Carol of the Bels Intro";
+			case "Carol of the Bels Battle":
+				battleintrosong = "Carol of the Bels Battle Intro";
 				break;
 
 			}
@@ -618,6 +618,7 @@ public class CSCMusic : MonoBehaviour {
 			StopTheSong (eventsong);
 			eventsong = string.Empty;
 			playingevent = false;
+			ResumeForMovie();
 			if(type == string.Empty)
 			{
 				PlayStage();

@@ -3241,7 +3241,7 @@ public class CharSprite : MonoBehaviour {
 										}
 										else
 										{
-											theVisual.GetComponent<SpriteVisual>().StartAnimation(specialbattleanim + " Battle Idle Down");
+											theVisual.GetComponent<SpriteVisual>().StartAnimation(specialbattleanim + " Battle Idle Left");
 										}
 									}
 									if(facing == 6)
@@ -3252,7 +3252,7 @@ public class CharSprite : MonoBehaviour {
 										}
 										else
 										{
-											theVisual.GetComponent<SpriteVisual>().StartAnimation(specialbattleanim + " Battle Idle Down");
+											theVisual.GetComponent<SpriteVisual>().StartAnimation(specialbattleanim + " Battle Idle Right");
 										}
 									}
 									if(facing == 8)
@@ -3263,7 +3263,7 @@ public class CharSprite : MonoBehaviour {
 										}
 										else
 										{
-											theVisual.GetComponent<SpriteVisual>().StartAnimation(specialbattleanim + " Battle Idle Down");
+											theVisual.GetComponent<SpriteVisual>().StartAnimation(specialbattleanim + " Battle Idle Up");
 										}
 									}
 								}

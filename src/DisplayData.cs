@@ -326,7 +326,7 @@ public class DisplayData : MonoBehaviour {
 				break;
 			case("AccessoryPassive"):
 				if(theEquip.GetComponent<MenuEquip>().who != string.Empty && theEquip.GetComponent<MenuEquip>().whichlayer == 0){
-					SetText(GameObject.Find(who).GetComponent<MyCharacter>().EquipmentSlotted[2]);
+					SetText(theEquipDB.GetComponent<EquipData>().EffectName[theEquipDB.GetComponent<EquipData>().FindEquip(GameObject.Find(who).GetComponent<MyCharacter>().EquipmentSlotted[2]),whichnumber]);
 				}
 				break;
 			case("Hyper"):

@@ -1578,14 +1578,13 @@ public class Encounter : MonoBehaviour
                 // window.
                 thetimer = thetimer + Time.deltaTime;
                 // When the window runs out the fight starts. StartBattle leaves isactive false,
-                // yet the rest of this frame's block still runs. If Confirm is read on that same
-                // frame, SetUpTrigger re-arms the meter and counts a dodge after the fight has
-                // already started.
+                // and Confirm is not read on that frame, so a fight that has started is not also
+                // counted as a dodge.
                 if (thetimer >= dodgewindow)
                 {
                     StartBattle();
                 }
-                if (theMain.currentinput == "Confirm")
+                else if (theMain.currentinput == "Confirm")
                 {
                     // A dodge raises the streak and re-arms with a new, shorter fill distance. The
                     // streak is reset only when a fight actually starts.

@@ -59,6 +59,9 @@ public class BattleTests
 		// Beach1's first group (Encounter.StartBattle), in the enemy slots NPC0-2.
 		Assert.Equal(new string[] { "Sea Gull", "Beach Golem", "Sea Gull", "" }, Enumerable.Range(0, 4).Select(i => Enemy(i).myname));
 		Assert.Single(SteamEvents.unlocked, "NEW_ACHIEVEMENT_1_11");
+		// The entry's Confirm starts the fight; the meter does not also count it as a dodge.
+		Assert.Equal(0, Meter.recentdodgesuccess);
+		Assert.False(Meter.isactive);
 		Until("Menu");
 		Assert.Equal(new string[] { "NPC0", "NPC1", "NPC2" }, TheBattle.enemytag.Take(3));
 		Assert.Equal("Sprite0", TheBattle.partytag[0]);

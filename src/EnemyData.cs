@@ -976,15 +976,18 @@ public class EnemyData : MonoBehaviour {
 
 
 
-        // Clears name, power, priority and chance of all ten slots. Ability conditions are not
-        // cleared here, so a slot that held a condition for a former enemy keeps it unless the new
-        // ability writes that slot's conditions again.
+        // Clears name, power, priority, chance and all four condition columns of all ten slots.
         for (int a = 0; a < 10; a++)
         {
             theCharacter.AbilityName[a] = string.Empty;
             theCharacter.AbilityPower[a] = 0;
             theCharacter.AbilityPriority[a] = 0;
             theCharacter.AbilityChance[a] = 0;
+            for (int c = 0; c < 4; c++)
+            {
+                theCharacter.AbilityCondition[a, c] = null;
+                theCharacter.AbilityConditionValue[a, c] = 0;
+            }
         }
 
         value = whichenemy;

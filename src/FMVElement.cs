@@ -21,6 +21,7 @@ public class FMVElement : MonoBehaviour
 	float fadecolor;
 	float blinkrate;
 	float blinktimer;
+	bool isblinkhidden;
 	public Vector2 startposition;
 	public Vector2 target;
 	public Vector2 currenttarget;
@@ -316,6 +317,8 @@ public class FMVElement : MonoBehaviour
 				blinkrate=0.0f;
 				sprite.color=new Color(1.0f,1.0f,1.0f,0.0f);
 				Deactivate ();
+				// Stays marked as revealed so Update does not show it again.
+				isvisible=true;
 				break;
 				
 			case "Detach":
@@ -527,7 +530,7 @@ public class FMVElement : MonoBehaviour
 				if (isfadingin)
 				{
 					fadeintimer+=Time.deltaTime;
-					if (fadeinspeed!=0.0f)
+					if ((fadeinspeed!=0.0f) && (fadeoutspeed==0.0f))
 					{
 						if (fadeintimer>=fadeinspeed)
 						{
@@ -573,7 +576,7 @@ public class FMVElement : MonoBehaviour
 								movex=0.0f;
 							}
 						}
-						else
+						else if (movex<0.0f)
 						{
 							if (transform.position.x+Time.deltaTime*movex<=currenttarget.x)
 							{
@@ -589,7 +592,7 @@ public class FMVElement : MonoBehaviour
 								movey=0.0f;
 							}
 						}
-						else
+						else if (movey<0.0f)
 						{
 							if (transform.position.y+Time.deltaTime*movey<=currenttarget.y)
 							{
@@ -624,16 +627,16 @@ public class FMVElement : MonoBehaviour
 				if (blinktimer>=blinkrate)
 				{
 					blinktimer-=blinkrate;
-					if (isvisible)
+					if (!isblinkhidden)
 					{
 						GetComponent<Visible>().MakeInvisible();
-						isvisible=false;
+						isblinkhidden=true;
 						isfadingin=false;
 					}
 					else
 					{
 						GetComponent<Visible>().MakeVisible();
-						isvisible=true;
+						isblinkhidden=false;
 						isfadingin=false;
 					}
 				}

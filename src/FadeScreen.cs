@@ -180,6 +180,8 @@ public class FadeScreen : MonoBehaviour {
             isfadeout = false;
           }
           sprite.color = fadeColor;
+        }else {
+          isfadeout = false;
         }
       }
     }else if (isfadein) {

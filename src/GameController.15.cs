@@ -329,7 +329,7 @@ public partial class GameController : MonoBehaviour {
                                             // menu.
                                             currentcharacter = whichname;
                                             GameObject.Find("MyAbilities").GetComponent<AbilityData>().abilityitemprogram = 0;
-                                            theCurrentCharacter.attackname = "Relentless";
+                                            GameObject.Find(currentcharacter).GetComponent<MyCharacter>().attackname = "Relentless";
                                             GameObject.Find(currentcharacter).GetComponent<MyCharacter>().PlayerAttackTarget(thePartyTag[i].GetComponent<MyCharacter>().berserktarget.name);
                                             submode = "Wait";
                                             // When the turn was delegated to Sprite8, the

@@ -426,7 +426,7 @@ public partial class GameController : MonoBehaviour {
 										if (thePartyTag[i].GetComponent<MyCharacter>().berserktarget != null) {
 											currentcharacter = lowestchar;
 											GameObject.Find("MyAbilities").GetComponent<AbilityData>().abilityitemprogram = 0;
-											theCurrentCharacter.attackname = "Relentless";
+											thePartyTag[i].GetComponent<MyCharacter>().attackname = "Relentless";
 											GameObject.Find(currentcharacter).GetComponent<MyCharacter>().PlayerAttackTarget((thePartyTag[i].GetComponent<MyCharacter>().berserktarget).name);
 											submode = "Wait";
 											// A delegated Sprite8 does not advance its timer.
@@ -897,9 +897,9 @@ public partial class GameController : MonoBehaviour {
 										}
 									}
 								}
-								if (whichcharLVUpStats == 4) {
-									stopit = true;
-								}
+							}
+							if (whichcharLVUpStats == 4) {
+								stopit = true;
 							}
 						}
 					}

@@ -42,8 +42,14 @@ public partial class GameController : MonoBehaviour {
 		}
 	}
 	
+	private GameObject[] titlecreditsobjects = new GameObject[4];
+	
 	public void DisableTitleForCredits(){
 		
+		titlecreditsobjects[0] = GameObject.Find("TitleScreen");
+		titlecreditsobjects[1] = GameObject.Find("MyTitleMenu");
+		titlecreditsobjects[2] = GameObject.Find("TitleScreenBackground");
+		titlecreditsobjects[3] = GameObject.Find("TitleScreenBackground1");
 		GameObject.Find("TitleScreen").gameObject.SetActive(false);
 		GameObject.Find("MyTitleMenu").gameObject.SetActive(false);
 		GameObject.Find("TitleScreenBackground").gameObject.SetActive(false);
@@ -53,13 +59,13 @@ public partial class GameController : MonoBehaviour {
 	
 	public void EnableTitleForCredits(){
 		
-		// GameObject.Find only returns active objects. Once DisableTitleForCredits has run, this
-		// check fails and the title objects are not reactivated here.
-		if(GameObject.Find("TitleScreen")!=null){
-			GameObject.Find("TitleScreen").gameObject.SetActive(true);
-			GameObject.Find("MyTitleMenu").gameObject.SetActive(true);
-			GameObject.Find("TitleScreenBackground").gameObject.SetActive(true);
-			GameObject.Find("TitleScreenBackground1").gameObject.SetActive(true);
+		// GameObject.Find only returns active objects, so the references kept by
+		// DisableTitleForCredits are used to reactivate the title objects.
+		if(titlecreditsobjects[0]!=null){
+			titlecreditsobjects[0].SetActive(true);
+			titlecreditsobjects[1].SetActive(true);
+			titlecreditsobjects[2].SetActive(true);
+			titlecreditsobjects[3].SetActive(true);
 		}
 		// The credits backgrounds are ended whether or not the title was found, so both objects
 		// must exist when this is called.

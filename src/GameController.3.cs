@@ -129,6 +129,7 @@ public partial class GameController : MonoBehaviour {
             }
         }
 
+        var vrbattle = GameObject.Find("MyNewMainMenu").GetComponent<NewTopMenu>().DetermineVRBattle();
         // canloadvitamenu means the menu scene itself should be dropped; otherwise the menu is
         // only hidden.
         if (canloadvitamenu)
@@ -141,7 +142,7 @@ public partial class GameController : MonoBehaviour {
         if (GameObject.Find("MyNewMainMenu") != null) { GameObject.Find("MyNewMainMenu").GetComponent<NewTopMenu>().MakeInvisible(); }
 
         GameObject.Find("SoundEffects").GetComponent<MySoundEffects>().PlaySoundEffect("Cursor Cancel Menu");
-        VRBattle(GameObject.Find("MyNewMainMenu").GetComponent<NewTopMenu>().DetermineVRBattle());
+        VRBattle(vrbattle);
     }
 
     /// <summary>

@@ -271,6 +271,7 @@ public void AIAnswer()
 switch(enemyAI[currenttarget])
 {
 case 0:
+default:
  // selectedchoice must still hold the answer picked from the question menu when this runs. Values
  // outside 0 to 3 change nothing, and the submode stays as it was.
  switch(selectedchoice) //sent by the controller before it gets zeroed out in function that calls this
@@ -357,6 +358,7 @@ public void AIReaction() //beginning of turn, regardless of submode we're in at 
 switch(enemyAI[currenttarget])
 {
 case 0:
+default:
 switch(currentstrategy)
 {
 case 0: //chat

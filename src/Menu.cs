@@ -211,7 +211,8 @@ public class Menu : MonoBehaviour
 	public void ActivateMenu ()
 	{
 		// After all the strings have been added, time to show the menu on the screen.
-		for (int a=0; a<500; a++)
+		// Clears the slots past the queued strings, so none is left from an earlier, longer list.
+		for (int a=currentstring; a<500; a++)
 		{
 			choicestring[a] = string.Empty;
 		}
@@ -342,7 +343,7 @@ public class Menu : MonoBehaviour
 			break;
 			
 			case "UpSpecial":
-				// This loop never sets done, so the same empty-check spins without exit.
+				// Steps up within the page like Up, without the vertical-order mapping.
 				while(!done)
 				{
 					if (thecursor%pagesize == 0)
@@ -356,6 +357,8 @@ public class Menu : MonoBehaviour
 					
 					if (choicestring[thecursor] != string.Empty)
 					{
+						cursor = thecursor;
+						done = true;
 					}
 				}
 				GameObject.Find("SoundEffects").GetComponent<NewSoundEffects>().PlaySoundEffect("MenuMove");
@@ -429,8 +432,7 @@ public class Menu : MonoBehaviour
 					// If there isn't
 					else
 					{
-						// An empty slot is still accepted if any slot on its page is filled, so
-						// cursor can land on a blank row.
+						// If any slot on its page is filled, the first filled one is taken.
 						thespot = thecursor/pagesize;
 						// Go down that page until something is found
 						for (int j=0; j<pagesize; j++)
@@ -440,7 +442,7 @@ public class Menu : MonoBehaviour
 								if (choicestring[(thespot*pagesize)+j] != string.Empty)
 								{
 									// Hop to that then
-									cursor = thecursor;
+									cursor = (thespot*pagesize)+j;
 									done = true;	
 								}
 							}
@@ -455,7 +457,7 @@ public class Menu : MonoBehaviour
 				while(!done)
 				{
 					// Near the end of the array, stepping right wraps to the same row on page 0.
-					if (thecursor > 500 - pagesize)
+					if (thecursor >= 500 - pagesize)
 					{
 						thecursor = thecursor%pagesize;
 					}
@@ -482,7 +484,7 @@ public class Menu : MonoBehaviour
 								if (choicestring[(thespot*pagesize)+j] != string.Empty)
 								{
 									// Hop to that then
-									cursor = thecursor;
+									cursor = (thespot*pagesize)+j;
 									done = true;
 								}
 							}

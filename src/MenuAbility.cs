@@ -98,8 +98,8 @@ public class MenuAbility : MonoBehaviour {
 	
 	public void MakeInvisible()
 	{
-		// Leaves the renderer enabled, unlike MenuBackground.MakeInvisible which disables its own.
-		GetComponent<MeshRenderer>().enabled = true;
+		// Disables the renderer, like MenuBackground.MakeInvisible which disables its own.
+		GetComponent<MeshRenderer>().enabled = false;
 		
 		GameObject.Find("MainMenuAbilityCharacterName").GetComponent<Visible>().MakeInvisible();
 		GameObject.Find("MyMainMenuAbilityClipPortrait").GetComponent<Visible>().MakeInvisible();

@@ -16,10 +16,10 @@ public class MenuControl : MonoBehaviour
 	{
 		for (int a=0; a<10; a++)
 		{
-			Instantiate (myMenu[a]);
-			// Depth is sent to myMenu[whichmenu] on every pass, not to the new instance, so that
-			// menu ends at the last depth, 200-90 = 110.
-			myMenu[whichmenu].SendMessage("SetDepth", 200-(a*10));
+			myMenu[a] = (GameObject)Instantiate (myMenu[a]);
+			// Depth is sent to the new instance on each pass, so menu a gets depth
+			// 200-(a*10).
+			myMenu[a].SendMessage("SetDepth", 200-(a*10));
 		}
 		whichmenu = 0;
 	}

@@ -134,7 +134,7 @@ public class MidscrollMenu : MonoBehaviour
 				cursor = whattoselect - topspot;
 			}
 			// Next, if the spot will be at the bottom 5 spots of the list
-			else if (whattoselect <= endspot - 3 && whattoselect >= 2)
+			else if (whattoselect <= endspot - 3 && whattoselect >= adjustment)
 			{
 				// Centres the target, e.g. 7 rows and target 10 gives topspot 7, cursor 3.
 				topspot = whattoselect - adjustment;

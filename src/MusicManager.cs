@@ -132,6 +132,7 @@ public class MusicManager : MonoBehaviour {
             GameObject.Find(eventsong).GetComponent<TheMusic>().StopTheSong();
             eventsong = string.Empty;
             playingevent = false;
+            ResumeForMovie();
             // An empty type means nothing has played yet, so this is handled the same way as
             // "Map".
             if(type == string.Empty){
@@ -197,12 +198,14 @@ public class MusicManager : MonoBehaviour {
     /// Stops the music for a movie. If there is an event song, plays that instead.
     /// </summary>
     public void StopMovieSong(){
-        // Only an event song is resumed here. Map or battle music is brought back by Update
-        // through ResumeForMovie once no event is active.
+        // An event song is resumed if one is active. Otherwise map or battle music is brought
+        // back through ResumeForMovie.
         GameObject.Find(moviesong).GetComponent<TheMusic>().StopTheSong();
         playingmovie = false;
         if(playingevent){
             PlaySong(eventsong);
+        } else {
+            ResumeForMovie();
         }
     }
     /// <summary>

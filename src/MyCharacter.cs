@@ -3107,7 +3107,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().Power [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().Power [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3117,7 +3117,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().Speed [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().Speed [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3127,7 +3127,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().Ailment [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().Ailment [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3137,7 +3137,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().Healing [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().Healing [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3147,7 +3147,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().PhysDef [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().PhysDef [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3158,7 +3158,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().DarkDef [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().DarkDef [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3168,7 +3168,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().FireDef [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().FireDef [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3178,7 +3178,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().IceDef [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().IceDef [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3188,7 +3188,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().EarthDef [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().EarthDef [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;
@@ -3199,7 +3199,7 @@ public class MyCharacter : MonoBehaviour {
 		if (enemy == 0) {
 			SetUpEquipmentReference ();
 			for (int i = 0; i < 3; i++) {
-				returnpower += theEquipDB.GetComponent<NewEquipData> ().AirDef [EquipmentReferenceNumber [i]];
+				if (EquipmentReferenceNumber [i] != -1) returnpower += theEquipDB.GetComponent<NewEquipData> ().AirDef [EquipmentReferenceNumber [i]];
 			}
 		}
 		return returnpower;

@@ -1995,12 +1995,11 @@ using UnityEngine;
 	}
 	/// <summary>
 	/// Plays EnemyDie at most once per second, so several enemies dying on the same frame produce
-	/// one sound. The volume is fixed at 1.0 because this goes straight to PlayOneShot without the
-	/// sound-setting switch.
+	/// one sound. The volume follows the player's sound setting, as in PlaySoundEffect(int, float).
 	/// </summary>
 	public void KillEnemy(){
 		if (killtimer == 0){
-			PlayOneShot(EnemyDie, 1.0f);
+			PlaySoundEffect(48, 1.0f);
 			killtimer = 1f;
 		}
 		

@@ -2105,6 +2105,10 @@ public class NewMusicManager : MonoBehaviour {
 	/// call from Update will switch back if the scene table gives a different track.
 	/// </summary>
 	public void PlayStageSong(string song) {
+		if (mapsong != "") {
+			StopTheSong(mapsong);
+		}
+
 		mapsong = song;
 
 		PlayTheSong(song);

@@ -782,6 +782,7 @@ public class NewSoundEffects : MonoBehaviour {
 			PlayOneShot(Void, thevolume);
 			break;
 		case "WarmWishes":
+			PlayOneShot(WarmWishes, thevolume);
 			break;
 		case "WindArrow":
 			PlayOneShot(WindArrow, thevolume);
@@ -874,7 +875,7 @@ public class NewSoundEffects : MonoBehaviour {
 			PlayOneShot(FightStart, thevolume);
 			break;
 		case "LevelUp":
-			PlayOneShot(ChestOpen, thevolume);
+			PlayOneShot(LevelUp, thevolume);
 			break;
 		case "HyperStart":
 			PlayOneShot(HyperStart, thevolume);

@@ -314,7 +314,7 @@ public class NewTimeBar : MonoBehaviour
 					repeattimer[whichslot,A] = -1;
 				}
 				// For howmanyturns of 3, columns 1 to 3 get turndelay and columns 4 to 9 stay -1.
-				for(int A = 1; A < 1 + theRepeat[whichslot].GetComponent<RepeatEffect>().howmanyturns; A++)
+				for(int A = 1; A < 1 + theRepeat[whichslot].GetComponent<RepeatEffect>().howmanyturns && A < 10; A++)
 				{
 					repeattimer[whichslot,A] = theRepeat[whichslot].GetComponent<RepeatEffect>().turndelay;
 				}

@@ -547,23 +547,29 @@ public partial class NewTopMenu : MonoBehaviour {
 					if(temptext == string.Empty)
 					{
 						theSmallText[i].GetComponent<DisplayData>().SetText(temptext,new Color(1,1,1,1));
+						theSmallText[i].GetComponent<DisplayData>().MakeInvisiblePlusShadow();
+						theImage[28+i].GetComponent<Visible>().MakeInvisible();
 					}
 					else
 					{
+						theImage[28+i].GetComponent<Visible>().MakeVisible();
 						storepassive = true;
 						if(theEquipDB.GetComponent<NewEquipData>().SearchForPassiveInfo(temptext) == -1)
 						{
 							theSmallText[i].GetComponent<DisplayData>().SetText(temptext,new Color(1,1,1,1));
+							theSmallText[i].GetComponent<DisplayData>().MakeInvisiblePlusShadow();
 						}
 						else
 						{
 							if(theEquipDB.GetComponent<NewEquipData>().PassiveAddValue[theEquipDB.GetComponent<NewEquipData>().SearchForPassiveInfo(temptext)] == true)
 							{
 								theSmallText[i].GetComponent<DisplayData>().SetText(temptext+"+" + theEquipDB.GetComponent<NewEquipData>().EffectValue[theEquipDB.GetComponent<NewEquipData>().FindEquip(theLowerMenu.GetComponent<MidscrollMenu>().WhatsinSlot(cursor)),i].ToString(),new Color(1,1,1,1));
+								theSmallText[i].GetComponent<DisplayData>().MakeVisiblePlusShadow();
 							}
 							else
 							{
 								theSmallText[i].GetComponent<DisplayData>().SetText(temptext,new Color(1,1,1,1));
+								theSmallText[i].GetComponent<DisplayData>().MakeVisiblePlusShadow();
 							}
 						}
 					}

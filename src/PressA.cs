@@ -683,7 +683,7 @@ public class PressA : MonoBehaviour {
         SetLocation("Agency1", 620, 647, 220, 230);
         SetEvent("Event", "Activate", 97);
 
-        SetLocation("Agency1", 620, 647, 220, 230);
+        SetLocation("Agency1Return", 620, 647, 220, 230);
         SetEvent("Event", "Activate", 97);
 
 

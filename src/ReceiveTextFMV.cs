@@ -241,10 +241,9 @@ public class ReceiveTextFMV : MonoBehaviour {
 	void Update () {
 		if (issubtitle == true && ispaused == false){
 			timer += Time.deltaTime;
-			// Only the start times are read; a line stays until the next one begins, and unused
-			// slots (start 0) fire on the frames right after the last real line, writing empty
-			// text.
-			if (nexttimer < 20){
+			// A line stays until the next one begins; the last loaded line is cleared at its end
+			// time.
+			if (nexttimer < currentsubtitle){
 				// Advances at most one slot per frame, so after a long frame the slots due catch
 				// up over the next frames.
 				if (timer > startsubtitle[nexttimer]){
@@ -254,6 +253,13 @@ public class ReceiveTextFMV : MonoBehaviour {
 					currenttimer++;
 					nexttimer++;
 				}
+			} else if (nexttimer == currentsubtitle && currenttimer >= 0 && timer > endsubtitle[currenttimer]){
+				if (lasttext == subtitle[currenttimer]){
+					textMesh.text = string.Empty;
+					textMesh.Commit();
+					lasttext = textMesh.text;
+				}
+				nexttimer++;
 			}
 		}
 	}

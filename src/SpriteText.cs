@@ -221,7 +221,7 @@ public class SpriteText : MonoBehaviour {
                         theShadowText.MakeInvisible();
                     }
                 }
-                else if (transform.parent.GetComponent<IncomingEffects>() != null)
+                else if (transform.parent != null && transform.parent.GetComponent<IncomingEffects>() != null)
                 {
                     if (transform.parent.GetComponent<IncomingEffects>().HasMore())
                     {

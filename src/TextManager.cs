@@ -576,7 +576,7 @@ public class TextManager : MonoBehaviour {
 			// Anime versions
 			else {
 				// It is assumed that the portrait is already there
-				hasportrait = true;
+				hasportrait = FindPortraitObject(who);
 			}
 		}
 		else {

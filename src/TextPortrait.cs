@@ -38,6 +38,7 @@ public class TextPortrait : MonoBehaviour {
 	
 	public void RemoveTextPortrait() {
 		sprite.scale = new Vector3 (0, 0, sprite.scale.z);
+		comingonscreen = false;
 		sprite.color = new Color(sprite.color.r, sprite.color.g, sprite.color.b, 0);
 		mytransparency = 0;
 	}

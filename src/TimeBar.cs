@@ -346,7 +346,7 @@ public class TimeBar : MonoBehaviour {
 				isrepeatdead[i,j] = false;
 				// Every column of an inactive effect is marked dead, so none of its turns are
 				// picked.
-				if (theRepeat[i].GetComponent<RepeatEffect>().isactive == false){
+				if (theRepeat[i].GetComponent<RepeatEffect>().isactive == false || (j > 0 && repeattimer[i,j] == -1)){
 					isrepeatdead[i,j]=true;
 				}
 			}

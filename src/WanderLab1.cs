@@ -58,13 +58,13 @@ public class WanderLab1 : MonoBehaviour {
 			// base movement/idle
 			SetPause(4, 8, 20);
 			SetNode(743, 515);
-			SetNextNode(true, 1, 2, 3);
+			SetNextNode(true, 1, 2);
 			// far left
 			SetNode(693, 535);
-			SetNextNode(true, 0, 2, 3);
+			SetNextNode(true, 0, 2);
 			// left background
 			SetNode(695, 477);
-			SetNextNode(true, 0, 1, 3);
+			SetNextNode(true, 0, 1);
 			break;
 			}
 			case "NPC2":

@@ -628,9 +628,10 @@ public partial class NewTopMenu : MonoBehaviour
                 posspots[q]=false;
             }
         }
-        // Swapping happens only when storyint[10+cursor] is -1. This is the same test
-        // UpdatePartyLockSwap uses to show "Party Swap" rather than "Party Locked".
-        if(theMain.storyint[10+theHighlight[1].GetComponent<HighlightMenu>().cursor]==-1)
+        // Swapping happens only when storyint[10+cursor] is -1 and the slot has an occupant. The
+        // first part is the same test UpdatePartyLockSwap uses to show "Party Swap" rather than
+        // "Party Locked".
+        if(theMain.storyint[10+theHighlight[1].GetComponent<HighlightMenu>().cursor]==-1 && slots[theHighlight[1].GetComponent<HighlightMenu>().cursor]!=-1)
         {
             bool cont=true;
             int start=slots[theHighlight[1].GetComponent<HighlightMenu>().cursor];

@@ -917,11 +917,11 @@ public class NewSoundEffects : MonoBehaviour {
 	public void KillEnemy()
 	{
 		// Only plays while the cooldown is at exactly 0. Update counts it down and clamps it back
-		// to 0, so repeat calls within about 1 second are ignored. This call uses a fixed volume
-		// of 1.0 and does not read the volume setting.
+		// to 0, so repeat calls within about 1 second are ignored. The volume follows the player's
+		// sound setting, as in PlaySoundEffect(string, float).
 		if (killtimer == 0)
 		{
-			PlayOneShot(EnemyDies, 1.0f);
+			PlaySoundEffect("EnemyDies", 1.0f);
 
 			// Arms a cooldown of roughly 1 second. Update lowers it by Time.deltaTime each frame,
 			// so at 60 fps it clears after about 60 frames.

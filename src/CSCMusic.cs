@@ -465,6 +465,9 @@ public class CSCMusic : MonoBehaviour {
 
 	public void PlayStageSong(string song)
 	{
+		if (mapsong != string.Empty) {
+			StopTheSong(mapsong);
+		}
 		mapsong = song;
 		PlayTheSong (song);
 		type = "Map";
@@ -683,6 +686,10 @@ public class CSCMusic : MonoBehaviour {
 		if(playingevent)
 		{
 			PlayTheSong(eventsong);
+		}
+		else
+		{
+			ResumeForMovie();
 		}
 	}
 

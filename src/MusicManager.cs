@@ -92,6 +92,9 @@ public class MusicManager : MonoBehaviour {
     /// </summary>
     /// <param name="song">Song.</param>
     public void PlayStageSong(string song){
+        if(mapsong != string.Empty){
+            GameObject.Find(mapsong).GetComponent<TheMusic>().StopTheSong();
+        }
         mapsong = song;
         PlaySong(song);
         type = "Map";

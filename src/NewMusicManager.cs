@@ -2161,6 +2161,7 @@ public class NewMusicManager : MonoBehaviour {
 			StopTheSong(eventsong);
 			eventsong = "";
 			playingevent = false;
+			ResumeForMovie();
 			
 			if (type == "") {
 				PlayStage ();
@@ -2225,13 +2226,15 @@ public class NewMusicManager : MonoBehaviour {
 	}
 
 	public void StopMovieSong() {
-		// Clearing playingmovie lets Update take over again from the next frame, which restores
-		// the map or battle track if no event is running.
+		// Clearing playingmovie lets Update take over again from the next frame. If no event is
+		// running, the paused map or battle track is resumed here.
 		StopTheSong(moviesong);
 		playingmovie = false;
 
 		if (playingevent) {
 			PlayTheSong(eventsong);
+		} else {
+			ResumeForMovie();
 		}
 	}
 

@@ -258,9 +258,8 @@ public class TimeBar : MonoBehaviour {
 				for (int i = 1; i < 10; i++){
 					repeattimer[whichslot, i] = -1;
 				}
-				// Columns past index 9 do not exist, so howmanyturns above 9 would run past the
-				// array.
-				for (int i= 1; i < 1 + theRepeat [whichslot].GetComponent<RepeatEffect> ().howmanyturns; i ++){
+				// Columns past index 9 do not exist, so the loop stops there.
+				for (int i= 1; i < 1 + theRepeat [whichslot].GetComponent<RepeatEffect> ().howmanyturns && i < 10; i ++){
 					repeattimer[whichslot, i] = theRepeat[whichslot].GetComponent<RepeatEffect>().turndelay;
 				}
 			}

@@ -270,7 +270,7 @@ public class BattleTests
 		Play.Send("rtrigger", "confirm", "confirm");
 		int poison = Enemy(0).Poison;
 		Assert.True(poison > 0);
-		// A stunned gull takes its tick and loses the turn (GameController.15.cs: ATB).
+		// A stunned gull takes its tick and loses the turn (GameController.NewBattleMode.cs: ATB).
 		Enemy(0).Stun = true;
 		Until("AI");
 		Assert.Equal(45 - poison, Enemy(0).HP);

@@ -24,7 +24,7 @@ public static partial class Scenes
 			"NMClipPortrait: BasicAnimation Visible anim",
 			"NMVerticalPortrait{0-3}: BasicAnimation Visible anim",
 			"NMAbilityIcon{0-5}: BattleMenuIcon Visible anim",
-			// The lists show six rows at once (theText[7..12], NMAbilityIcon0-5; NewTopMenu.3.cs:508).
+			// The lists show six rows at once (theText[7..12], NMAbilityIcon0-5; NewTopMenu.SupportAndStore.cs:508).
 			"NMScrollMenu: BasicAnimation MidscrollMenu Visible anim MidscrollMenu.onscreenatonce=6",
 			"NMScrollMenuArrow: BasicAnimation Visible anim",
 			"NMScrollMenuArrowUp: BasicAnimation Visible anim",

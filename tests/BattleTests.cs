@@ -245,7 +245,7 @@ public class BattleTests
 	{
 		Play.NewGame();
 		UnityEngine.Random.InitState(1);
-		// The story's "Random Encounters" step starts the meter on the first map (RxEvents.12.cs).
+		// The story's "Random Encounters" step starts the meter on the first map (RxEvents.Steps.cs).
 		Meter.ispause = false;
 		float trigger = Meter.randomtriggervalue;
 		WalkToTheMark();

@@ -74,7 +74,7 @@ public class MenuTests
 	public void EquipSwapsToAHandedOutPieceWithItsOwnTextAndTheOldOneIsFreeAgain()
 	{
 		Play.NewGame();
-		// As the story's "Equipment" step hands a piece out (RxEvents.12.cs).
+		// As the story's "Equipment" step hands a piece out (RxEvents.Steps.cs).
 		Play.Main.AddEquipmentOnlyOne("Blazing Sword");
 		int rusty = Equips.FindEquip("Rusty Sword"), blazing = Equips.FindEquip("Blazing Sword");
 		Play.Send("menu", "left", "confirm", "confirm");

@@ -26,9 +26,9 @@ public class TimeEnemyHighlight : MonoBehaviour {
 
 		if (theTimeBar.GetComponent<MeshRenderer>().enabled == true) {
 			for (int i = 0; i < 10; i ++){
-				int howtimedimusedfffs = theTimeBar.GetComponent<NewTimeBar>().currentslot[i];
+				int whichicon = theTimeBar.GetComponent<NewTimeBar>().currentslot[i];
 				// Enemy icon at y 6 means it is in row 0, the next turn.
-				if (theEnemy[howtimedimusedfffs].transform.localPosition.y == 6 && theEnemy[howtimedimusedfffs].GetComponent<MeshRenderer>().enabled == true){
+				if (theEnemy[whichicon].transform.localPosition.y == 6 && theEnemy[whichicon].GetComponent<MeshRenderer>().enabled == true){
 					findenemy = true;
 				}
 			}

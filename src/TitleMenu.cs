@@ -400,25 +400,25 @@ public class TitleMenu : MonoBehaviour
                 }
                 theSmallText[i].GetComponent<DisplayData>().SetText("Day "
                 + PreviewLabs.PlayerPrefs.GetInt(i + "Day"));
-                string xxstressmod = string.Empty;
+                string difficultylabel = string.Empty;
                 // Difficulty values 0 to 3 map to the labels shown. Any other value leaves the
                 // label empty, and only the level is shown.
                 switch (PreviewLabs.PlayerPrefs.GetInt(i + "Diff"))
                 {
                     case 0:
-                        xxstressmod = "Sane ";
+                        difficultylabel = "Sane ";
                         break;
                     case 1:
-                        xxstressmod = "Insane ";
+                        difficultylabel = "Insane ";
                         break;
                     case 2:
-                        xxstressmod = "Raving ";
+                        difficultylabel = "Raving ";
                         break;
                     case 3:
-                        xxstressmod = "NG+ ";
+                        difficultylabel = "NG+ ";
                         break;
                 }
-                theSmallText[4 + i].GetComponent<DisplayData>().SetText(xxstressmod
+                theSmallText[4 + i].GetComponent<DisplayData>().SetText(difficultylabel
                 + "LV" + PreviewLabs.PlayerPrefs.GetInt(i + "LV" + 0));
                 // The play time is formatted by ConvertTime on the "MyNewMainMenu" object, which
                 // must exist in the scene while the load screen is open.

@@ -315,13 +315,13 @@ public class BattleTests
 		Assert.Equal(0.6f, Enemy(1).TruePhysRes());
 		Play.Send("confirm", "right");
 		Engine.SetButton("Confirm", true, true);
-		tk2dTextMesh shown = GameObject.Find("NPC1").transform.Find("Damage").GetComponent<tk2dTextMesh>();
-		for (int i = 0; i < 60 && shown.shown == string.Empty; i++)
+		tk2dTextMesh damage = GameObject.Find("NPC1").transform.Find("Damage").GetComponent<tk2dTextMesh>();
+		for (int i = 0; i < 60 && damage.shown == string.Empty; i++)
 		{
 			Program.Run(1);
 			Engine.SetButton("Confirm", false, false);
 		}
-		Assert.Equal(expected.ToString(), shown.shown);
+		Assert.Equal(expected.ToString(), damage.shown);
 		// The gull: physical 1, dark 0.8, wind 0.5, earth 1.5; several flags take the worst.
 		MyCharacter gull = Enemy(2);
 		Assert.Equal((100, 80, 50, 150, 150, 100), (Hit(gull, true, false, false, false), Hit(gull, false, true, false, false), Hit(gull, false, false, true, false), Hit(gull, false, false, false, true), Hit(gull, false, false, true, true), Hit(gull, false, false, false, false)));

@@ -2321,15 +2321,15 @@ public partial class AbilityData : MonoBehaviour {
 				
 				if (abilityname == "Throw Gift")
 				{
-					int unred = 0; 
+					int unreadyitems = 0; 
 					// Each satchel slot that holds an item but is not ready adds a step. 1 to 4
 					// such items give 1.3x, 1.6x, 2.0x or 2.5x. 0 leaves damage unchanged.
 					for (int i = 0; i < 4; i++)
 					{
 						if ( theMain.satchelready[i] == false && theMain.satchel[i] != string.Empty)
-						{unred++;}
+						{unreadyitems++;}
 					}
-					switch (unred)
+					switch (unreadyitems)
 					{
 					case 1: total =(int)((float)total * 1.3f);break;
 					case 2: total =(int)((float)total * 1.6f);break;
@@ -2375,7 +2375,7 @@ public partial class AbilityData : MonoBehaviour {
 				if (abilityname == "Energy Wave")
 				{
 					GameObject tempguy;
-					bool heal=true;
+					bool allfullhp=true;
 					// Energy Wave doubles only when every sprite on a team, with teamposition not
 					// -1, is at full HP. The loop looks up Sprite0 through Sprite19, so each must
 					// exist.
@@ -2383,10 +2383,10 @@ public partial class AbilityData : MonoBehaviour {
 					{tempguy = GameObject.Find("Sprite"+i);
 						if (tempguy.GetComponent<CharSprite>().teamposition != -1)
 						{if (tempguy.GetComponent<MyCharacter>().HP != tempguy.GetComponent<MyCharacter>().TrueMaxHP())
-							{heal = false;}
+							{allfullhp = false;}
 						}
 					}
-					if (heal)
+					if (allfullhp)
 					{
 						total*=2;
 					}
@@ -2558,7 +2558,7 @@ public partial class AbilityData : MonoBehaviour {
 				if (theuser.GetComponent<MyCharacter>().HasHyper())
 				{
 					if (abilityname == "Pain Song" || abilityname == "Nuke" || abilityname == "Eye Beam" || abilityname == "Freeze Ray" )
-					{myrepeatpower = (int)((float)myrepeatpower * 0.5f);}
+					{myrepeatpower = (int)(myrepeatpower * 0.5f);}
 				}
 			}
 			if (abilityname == "Relentless")
@@ -2823,20 +2823,20 @@ public partial class AbilityData : MonoBehaviour {
 					
 					if (mybuff[i] == "Manliness")
 					{
-						int leb;
+						int manlydefendpower;
 						// The defense value starts at 30, gains 5 per turn and 10 with hyper, and
 						// is capped at 80. For example, turn 6 with hyper gives 70. Each living
 						// member of Sprite0 through Sprite3 gets it, and the Manliness case in the
 						// target loop does nothing so it is not applied twice.
-						leb = 30;
-						leb += theuser.GetComponent<MyCharacter>().whichturn*5;
-						if (theuser.GetComponent<MyCharacter>().HasHyper()){leb+=10;}
-						if (leb >= 80){theMain.ActivateTrophy(15);leb = 80;}
+						manlydefendpower = 30;
+						manlydefendpower += theuser.GetComponent<MyCharacter>().whichturn*5;
+						if (theuser.GetComponent<MyCharacter>().HasHyper()){manlydefendpower+=10;}
+						if (manlydefendpower >= 80){theMain.ActivateTrophy(15);manlydefendpower = 80;}
 						theuser.GetComponent<MyCharacter>().AddPersonalEffect("Manliness", 0, 1);
 						for (int ps = 0; ps < 4; ps++)
 						{
 							if (GameObject.Find("Sprite"+ps).GetComponent<MyCharacter>().HP != 0)
-							{GameObject.Find("Sprite"+ps).GetComponent<MyCharacter>().AddPersonalEffect("Manly Defend", 99, leb);}
+							{GameObject.Find("Sprite"+ps).GetComponent<MyCharacter>().AddPersonalEffect("Manly Defend", 99, manlydefendpower);}
 						}
 					}
 					
@@ -2853,19 +2853,19 @@ public partial class AbilityData : MonoBehaviour {
 							case "Manliness":
 								break; 
 							case "Uneasy Alliance":
-								int lebb;
+								int alliancepower;
 								// Power is 20 + 5 per turn (+10 with hyper), capped at 70.
 								// Duration is the turn count, capped at 10.
-								lebb = 20;
+								alliancepower = 20;
 								int loyal = 0;
-								lebb += theuser.GetComponent<MyCharacter>().whichturn*5;
-								if (theuser.GetComponent<MyCharacter>().HasHyper()){lebb+=10;}
-								if (lebb >= 70){theMain.ActivateTrophy(15);lebb = 70;}
+								alliancepower += theuser.GetComponent<MyCharacter>().whichturn*5;
+								if (theuser.GetComponent<MyCharacter>().HasHyper()){alliancepower+=10;}
+								if (alliancepower >= 70){theMain.ActivateTrophy(15);alliancepower = 70;}
 								
 								loyal+= theuser.GetComponent<MyCharacter>().whichturn; 
 								if (loyal > 10) {loyal = 10;}
 								
-								GameObject.Find(theuser.GetComponent<MyCharacter>().target[z]).GetComponent<MyCharacter>().AddPersonalEffect(mybuff[i], loyal, lebb);
+								GameObject.Find(theuser.GetComponent<MyCharacter>().target[z]).GetComponent<MyCharacter>().AddPersonalEffect(mybuff[i], loyal, alliancepower);
 								break; 
 							case "Eggnog":
 								
@@ -2900,24 +2900,24 @@ public partial class AbilityData : MonoBehaviour {
 								break;
 								
 							case "Cleanse":
-								bool potion = false;
+								bool done = false;
 								int cleansenum=0;
 								int stopme=0;
 								// The loop retries random slots 0 to 6 until it finds one not
 								// ready. It stops after 7 hits on ready slots, so it may refresh
 								// nothing even when a slot is spent.
-								while (potion == false)
+								while (done == false)
 								{
 									cleansenum = Random.Range(0,7);
 									if (GameObject.Find(theuser.GetComponent<MyCharacter>().target[z]).GetComponent<MyCharacter>().AbilityReady[cleansenum] == false)
 									{
 										GameObject.Find(theuser.GetComponent<MyCharacter>().target[z]).GetComponent<MyCharacter>().AbilityReady[cleansenum] = true;
-										potion = true;
+										done = true;
 									}
 									else{stopme++;}
 									
 									if (stopme >= 7)
-									{potion = true;}
+									{done = true;}
 								}
 								break;
 							case "Ailment Resist":
@@ -3149,26 +3149,26 @@ public partial class AbilityData : MonoBehaviour {
 			// The energy factor here is integer division too, so an ailment power doubles only
 			// when energylevel is 100. Enemy users skip the cap at 100, so their energy can push
 			// the factor higher. For example, energy 250 gives a factor of 3.
-			mystunpower = (int)((float)mystunpower*((100+energylevel)/100));
-			mycharmpower = (int)((float)mycharmpower*((100+energylevel)/100));
-			myvulnerablepower = (int)((float)myvulnerablepower*((100+energylevel)/100));
-			mypoisonpower = (int)((float)mypoisonpower*((100+energylevel)/100));
-			myrustpower = (int)((float)myrustpower*((100+energylevel)/100));
-			mycursepower = (int)((float)mycursepower*((100+energylevel)/100));
-			myenragepower = (int)((float)myenragepower*((100+energylevel)/100));
-			mydisarmpower = (int)((float)mydisarmpower*((100+energylevel)/100));
+			mystunpower = (int)(mystunpower*((100+energylevel)/100));
+			mycharmpower = (int)(mycharmpower*((100+energylevel)/100));
+			myvulnerablepower = (int)(myvulnerablepower*((100+energylevel)/100));
+			mypoisonpower = (int)(mypoisonpower*((100+energylevel)/100));
+			myrustpower = (int)(myrustpower*((100+energylevel)/100));
+			mycursepower = (int)(mycursepower*((100+energylevel)/100));
+			myenragepower = (int)(myenragepower*((100+energylevel)/100));
+			mydisarmpower = (int)(mydisarmpower*((100+energylevel)/100));
 			
 			//ailment increasingly = ailment power * ( (100+ ailment potential)/100 ) 
 			
 			
-			mystunpower = (int)((float)mystunpower*theuser.GetComponent<MyCharacter>().TrueStunPower());
-			mycharmpower = (int)((float)mycharmpower*theuser.GetComponent<MyCharacter>().TrueCharmPower());
-			myvulnerablepower = (int)((float)myvulnerablepower*theuser.GetComponent<MyCharacter>().TrueVulnerablePower());
-			mypoisonpower = (int)((float)mypoisonpower*theuser.GetComponent<MyCharacter>().TruePoisonPower());
-			myrustpower = (int)((float)myrustpower*theuser.GetComponent<MyCharacter>().TrueRustPower());
-			mycursepower = (int)((float)mycursepower*theuser.GetComponent<MyCharacter>().TrueCursePower());
-			myenragepower = (int)((float)myenragepower*theuser.GetComponent<MyCharacter>().TrueEnragePower());
-			mydisarmpower = (int)((float)mydisarmpower*theuser.GetComponent<MyCharacter>().TrueDisarmPower());
+			mystunpower = (int)(mystunpower*theuser.GetComponent<MyCharacter>().TrueStunPower());
+			mycharmpower = (int)(mycharmpower*theuser.GetComponent<MyCharacter>().TrueCharmPower());
+			myvulnerablepower = (int)(myvulnerablepower*theuser.GetComponent<MyCharacter>().TrueVulnerablePower());
+			mypoisonpower = (int)(mypoisonpower*theuser.GetComponent<MyCharacter>().TruePoisonPower());
+			myrustpower = (int)(myrustpower*theuser.GetComponent<MyCharacter>().TrueRustPower());
+			mycursepower = (int)(mycursepower*theuser.GetComponent<MyCharacter>().TrueCursePower());
+			myenragepower = (int)(myenragepower*theuser.GetComponent<MyCharacter>().TrueEnragePower());
+			mydisarmpower = (int)(mydisarmpower*theuser.GetComponent<MyCharacter>().TrueDisarmPower());
 			
 			
 			if (abilityitemprogram == 1)
@@ -3344,14 +3344,14 @@ public partial class AbilityData : MonoBehaviour {
 			
 			
 			int numberins = -1; 
-			string kidding = string.Empty;
-			kidding = abilityname; 
+			string originalabilityname = string.Empty;
+			originalabilityname = abilityname; 
 			
 			// A transformed ability updates readiness under its transformed name and always counts
 			// as a normal use. The original name is restored at the end of the block.
 			if (transformedability != string.Empty && transformedability != null)
 			{
-				kidding = abilityname;
+				originalabilityname = abilityname;
 				abilityname = transformedability; myrechargestate = 0;
 			}
 			
@@ -3498,23 +3498,23 @@ public partial class AbilityData : MonoBehaviour {
 						
 						if (abilityname == "Combo")
 						{
-							bool potion = false;
+							bool done = false;
 							int cleansenum=0;
 							int stopme=0;
-							while (potion == false)
+							while (done == false)
 							{
 								cleansenum = Random.Range(0,7);
 								if (theuser.GetComponent<MyCharacter>().AbilityReady[cleansenum] == false)
 								{
 									theuser.GetComponent<MyCharacter>().AbilityReady[cleansenum] = true;
-									potion = true;
+									done = true;
 								}
 								else{stopme++;}
 								
 								// Combo gives up after 3 misses, so it may return nothing even if
 								// an ability is spent.
 								if (stopme >= 3)
-								{potion = true;}
+								{done = true;}
 							}
 						}
 					}
@@ -3526,7 +3526,7 @@ public partial class AbilityData : MonoBehaviour {
 					theuser.GetComponent<MyCharacter>().ModifyStyle(-300);
 				}
 				
-				abilityname = kidding;
+				abilityname = originalabilityname;
 				
 			}
 			if (isgunmancy)

@@ -10,21 +10,17 @@ public partial class AbilityData : MonoBehaviour
 	/// </summary>
 	public string AbilityCodeEnemy(string who, string abilityname, int power, bool execute)
 	{
-		string result="";
-
 		abilityitemprogram = 0;
 		enemypower = power;
-		 result = AbilityCode(who,abilityname,"",execute);
-		
-		return result;
+		return AbilityCode(who,abilityname,"",execute);
 	}
 	
 	public void LetsSummon()
 	{
-		bool nosummon= false;
+		bool foundpair= false;
 		
 		int mynextone = 0;
-		int summonizzero = 0;
+		int backoffset = 0;
 		
 		switch (mysummons)
 		{
@@ -52,16 +48,16 @@ public partial class AbilityData : MonoBehaviour
 		case 2:
 		
 			mynextone = 1;
-			// Walks pairs 1..3 and stops at the first pair whose front (NPC11+lmn) and back
-			// (NPC14+lmn) are both at 0 HP. mynextone ends as that pair's number, or 4 when every
+			// Walks pairs 1..3 and stops at the first pair whose front (NPC11+whichpair) and back
+			// (NPC14+whichpair) are both at 0 HP. mynextone ends as that pair's number, or 4 when every
 			// pair has a living member.
-			for (int lmn = 0; lmn < 3; lmn++)
+			for (int whichpair = 0; whichpair < 3; whichpair++)
 			{
-				if (!nosummon)
+				if (!foundpair)
 				{
-					if (theNPC[11+lmn].GetComponent<MyCharacter>().HP==0 && theNPC[14+lmn].GetComponent<MyCharacter>().HP==0)
+					if (theNPC[11+whichpair].GetComponent<MyCharacter>().HP==0 && theNPC[14+whichpair].GetComponent<MyCharacter>().HP==0)
 					{
-						nosummon = true;
+						foundpair = true;
 					}
 					else
 					{
@@ -81,63 +77,63 @@ public partial class AbilityData : MonoBehaviour
 				switch (mynextone)
 				{
 				case 1:
-					summonizzero = 0;
+					backoffset = 0;
 					// If NPC11 already holds an enemy tag, the back version NPC14 (11+3) is used
 					// instead. Scans tags 0..9.
-					for (int blah = 0; blah < 10; blah++)
+					for (int whichtag = 0; whichtag < 10; whichtag++)
 					{
-						if (theBattle.enemytag [blah] == "NPC11")
+						if (theBattle.enemytag [whichtag] == "NPC11")
 						{
-							summonizzero = 3;
+							backoffset = 3;
 						}
 					}
 					 // Slot 1 of enemytag always gets the summoned name, whichever of the pair it
 					 // is.
-					 theNPC[11+summonizzero].GetComponent<CharSprite>().battle = 35;
-			theNPC[11+summonizzero].GetComponent<MyCharacter>().StartBattleReset();
-				 theNPC[11+summonizzero].GetComponent<CharSprite>().SummonAnimation();
-					 theNPC[11+summonizzero].transform.position = new Vector3(455,122,80);
+					 theNPC[11+backoffset].GetComponent<CharSprite>().battle = 35;
+			theNPC[11+backoffset].GetComponent<MyCharacter>().StartBattleReset();
+				 theNPC[11+backoffset].GetComponent<CharSprite>().SummonAnimation();
+					 theNPC[11+backoffset].transform.position = new Vector3(455,122,80);
 				
-					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[1] = "NPC"+(11+summonizzero).ToString();
+					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[1] = "NPC"+(11+backoffset).ToString();
 				
 					break;
 				
 				case 2:
 				
-					summonizzero = 0;
-					for (int blah = 0; blah < 10; blah++)
+					backoffset = 0;
+					for (int whichtag = 0; whichtag < 10; whichtag++)
 					{
-						if (theBattle.enemytag [blah] == "NPC12")
+						if (theBattle.enemytag [whichtag] == "NPC12")
 						{
-							summonizzero = 3;
+							backoffset = 3;
 						}
 					}
 				
 				
-					 theNPC[12+summonizzero].GetComponent<CharSprite>().battle = 35;
-			theNPC[12+summonizzero].GetComponent<MyCharacter>().StartBattleReset();
-				 theNPC[12+summonizzero].GetComponent<CharSprite>().SummonAnimation();
-					 theNPC[12+summonizzero].transform.position = new Vector3(484,108,80);
-					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[2] = "NPC"+(12+summonizzero).ToString();
+					 theNPC[12+backoffset].GetComponent<CharSprite>().battle = 35;
+			theNPC[12+backoffset].GetComponent<MyCharacter>().StartBattleReset();
+				 theNPC[12+backoffset].GetComponent<CharSprite>().SummonAnimation();
+					 theNPC[12+backoffset].transform.position = new Vector3(484,108,80);
+					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[2] = "NPC"+(12+backoffset).ToString();
 				
 					break;
 				
 				case 3:
 				
-					summonizzero = 0;
-					for (int blah = 0; blah < 10; blah++)
+					backoffset = 0;
+					for (int whichtag = 0; whichtag < 10; whichtag++)
 					{
-						if (theBattle.enemytag [blah] == "NPC13")
+						if (theBattle.enemytag [whichtag] == "NPC13")
 						{
-							summonizzero = 3;
+							backoffset = 3;
 						}
 					}
 				
-					 theNPC[13+summonizzero].GetComponent<CharSprite>().battle = 35;
-			theNPC[13+summonizzero].GetComponent<MyCharacter>().StartBattleReset();
-				 theNPC[13+summonizzero].GetComponent<CharSprite>().SummonAnimation();
-					 theNPC[13+summonizzero].transform.position = new Vector3(509,139,80);
-					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[3] = "NPC"+(13+summonizzero).ToString();
+					 theNPC[13+backoffset].GetComponent<CharSprite>().battle = 35;
+			theNPC[13+backoffset].GetComponent<MyCharacter>().StartBattleReset();
+				 theNPC[13+backoffset].GetComponent<CharSprite>().SummonAnimation();
+					 theNPC[13+backoffset].transform.position = new Vector3(509,139,80);
+					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[3] = "NPC"+(13+backoffset).ToString();
 				
 					break;
 				
@@ -149,13 +145,13 @@ public partial class AbilityData : MonoBehaviour
 		case 3:
 		
 			mynextone = 1;
-			for (int lmn = 0; lmn < 3; lmn++)
+			for (int whichpair = 0; whichpair < 3; whichpair++)
 			{
-				if (!nosummon)
+				if (!foundpair)
 				{
-					if (theNPC[11+lmn].GetComponent<MyCharacter>().HP==0 && theNPC[14+lmn].GetComponent<MyCharacter>().HP==0)
+					if (theNPC[11+whichpair].GetComponent<MyCharacter>().HP==0 && theNPC[14+whichpair].GetComponent<MyCharacter>().HP==0)
 					{
-						nosummon = true;
+						foundpair = true;
 					}
 					else
 					{
@@ -172,66 +168,66 @@ public partial class AbilityData : MonoBehaviour
 			{
 			// Runs the slot switch twice, so this summon fills up to two pairs in one call. After
 			// the first pass mynextone is moved on before the second pass.
-			for (int foo = 0; foo < 2; foo++)	
+			for (int round = 0; round < 2; round++)	
 			{
 			
 			
 				switch (mynextone)
 				{
 				case 1:
-					summonizzero = 0;
-					for (int blah = 0; blah < 10; blah++)
+					backoffset = 0;
+					for (int whichtag = 0; whichtag < 10; whichtag++)
 					{
-						if (theBattle.enemytag [blah] == "NPC11")
+						if (theBattle.enemytag [whichtag] == "NPC11")
 						{
-							summonizzero = 3;
+							backoffset = 3;
 						}
 					}
-					 theNPC[11+summonizzero].GetComponent<CharSprite>().battle = 35;
-			theNPC[11+summonizzero].GetComponent<MyCharacter>().StartBattleReset();
-				 theNPC[11+summonizzero].GetComponent<CharSprite>().SummonAnimation();
-					 theNPC[11+summonizzero].transform.position = new Vector3(455,122,80);
+					 theNPC[11+backoffset].GetComponent<CharSprite>().battle = 35;
+			theNPC[11+backoffset].GetComponent<MyCharacter>().StartBattleReset();
+				 theNPC[11+backoffset].GetComponent<CharSprite>().SummonAnimation();
+					 theNPC[11+backoffset].transform.position = new Vector3(455,122,80);
 				
-					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[1] = "NPC"+(11+summonizzero).ToString();
+					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[1] = "NPC"+(11+backoffset).ToString();
 				
 					break;
 				
 				case 2:
 				
-					summonizzero = 0;
-					for (int blah = 0; blah < 10; blah++)
+					backoffset = 0;
+					for (int whichtag = 0; whichtag < 10; whichtag++)
 					{
-						if (theBattle.enemytag [blah] == "NPC12")
+						if (theBattle.enemytag [whichtag] == "NPC12")
 						{
-							summonizzero = 3;
+							backoffset = 3;
 						}
 					}
 				
 				
-					 theNPC[12+summonizzero].GetComponent<CharSprite>().battle = 35;
-			theNPC[12+summonizzero].GetComponent<MyCharacter>().StartBattleReset();
-				 theNPC[12+summonizzero].GetComponent<CharSprite>().SummonAnimation();
-					 theNPC[12+summonizzero].transform.position = new Vector3(484,108,80);
-					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[2] = "NPC"+(12+summonizzero).ToString();
+					 theNPC[12+backoffset].GetComponent<CharSprite>().battle = 35;
+			theNPC[12+backoffset].GetComponent<MyCharacter>().StartBattleReset();
+				 theNPC[12+backoffset].GetComponent<CharSprite>().SummonAnimation();
+					 theNPC[12+backoffset].transform.position = new Vector3(484,108,80);
+					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[2] = "NPC"+(12+backoffset).ToString();
 				
 					break;
 				
 				case 3:
 				
-					summonizzero = 0;
-					for (int blah = 0; blah < 10; blah++)
+					backoffset = 0;
+					for (int whichtag = 0; whichtag < 10; whichtag++)
 					{
-						if (theBattle.enemytag [blah] == "NPC13")
+						if (theBattle.enemytag [whichtag] == "NPC13")
 						{
-							summonizzero = 3;
+							backoffset = 3;
 						}
 					}
 				
-					 theNPC[13+summonizzero].GetComponent<CharSprite>().battle = 35;
-			theNPC[13+summonizzero].GetComponent<MyCharacter>().StartBattleReset();
-				 theNPC[13+summonizzero].GetComponent<CharSprite>().SummonAnimation();
-					 theNPC[13+summonizzero].transform.position = new Vector3(509,139,80);
-					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[3] = "NPC"+(13+summonizzero).ToString();
+					 theNPC[13+backoffset].GetComponent<CharSprite>().battle = 35;
+			theNPC[13+backoffset].GetComponent<MyCharacter>().StartBattleReset();
+				 theNPC[13+backoffset].GetComponent<CharSprite>().SummonAnimation();
+					 theNPC[13+backoffset].transform.position = new Vector3(509,139,80);
+					GameObject.Find("MyBattle").GetComponent<Battle>().enemytag[3] = "NPC"+(13+backoffset).ToString();
 				
 					break;
 				

@@ -1028,34 +1028,32 @@ public partial class AbilityData : MonoBehaviour
     //making this "+" so I can count all ailments attached to an enemy
     public void SetMyAilmentPowerEnemy(string ailment, int power)
     {
-        int thepower = 0;
-        thepower = power;
         //+= for enemies so it can add multiple ailment sources
         switch (ailment)
         {
             case "Stun":
-                mystunpower += thepower;
+                mystunpower += power;
                 break;
             case "Charm":
-                mycharmpower += thepower;
+                mycharmpower += power;
                 break;
             case "Vulnerable":
-                myvulnerablepower += thepower;
+                myvulnerablepower += power;
                 break;
             case "Poison":
-                mypoisonpower += thepower;
+                mypoisonpower += power;
                 break;
             case "Curse":
-                mycursepower += thepower;
+                mycursepower += power;
                 break;
             case "Disarm":
-                mydisarmpower += thepower;
+                mydisarmpower += power;
                 break;
             case "Enrage":
-                myenragepower += thepower;
+                myenragepower += power;
                 break;
             case "Rust":
-                myrustpower += thepower;
+                myrustpower += power;
                 break;
         }
     }
@@ -1098,14 +1096,14 @@ public partial class AbilityData : MonoBehaviour
 
     public float DetermineMyTotalHeal(float thehealing)
     {
-        float totaldamage = 0;
+        float totalheal = 0;
 
-        totaldamage = thehealing;
+        totalheal = thehealing;
         // Needs theuser to be set beforehand; the heal bonus is applied as a plain multiplier with
         // no rounding, unlike damage.
-        totaldamage *= theuser.GetComponent<MyCharacter>().TrueHealBonus();
+        totalheal *= theuser.GetComponent<MyCharacter>().TrueHealBonus();
 
-        return totaldamage;
+        return totalheal;
     }
 
     public int DetermineMyTotalDamage(float thebody, float thehack, float thesparke, float thecunning)
@@ -1186,254 +1184,254 @@ public partial class AbilityData : MonoBehaviour
     /// </summary>
     public string CheckEnviroHackMap()
     {
-        string thebug = "";
+        string enviroability = "";
         switch (theMain.scenename)
         {
             //NE terminal
             case "Final1":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final2":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final3":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final4":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final5":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final6":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             //NW
             case "Final7":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final8":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final9":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final10":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final11":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Final12":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             //BoD
             case "BoD1":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "BoD2":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             //Lovecraft
             case "Lovecraft":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Arcade1":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Arcade2":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             case "Arcade3":
-                thebug = "Enviro-Dark Blast";
+                enviroability = "Enviro-Dark Blast";
                 break;
             //Lab
             case "Lab1":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Lab2":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Lab3":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Lab5":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Lab6":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Basement1":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Basement2":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Basement3":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             //Agency
             case "Agency3":
-                thebug = "Enviro Spy Sense";
+                enviroability = "Enviro Spy Sense";
                 break;
             case "Agency4":
-                thebug = "Enviro Spy Sense";
+                enviroability = "Enviro Spy Sense";
                 break;
             case "AgencyVault":
-                thebug = "Enviro Spy Sense";
+                enviroability = "Enviro Spy Sense";
                 break;
             case "AraenuBonusTower1":
-                thebug = "Enviro Spy Sense";
+                enviroability = "Enviro Spy Sense";
                 break;
             case "AraenuBonusTower2":
-                thebug = "Enviro Spy Sense";
+                enviroability = "Enviro Spy Sense";
                 break;
             case "AraenuBonusTower3":
-                thebug = "Enviro Spy Sense";
+                enviroability = "Enviro Spy Sense";
                 break;
             //Factory
             case "Factory1":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Factory2":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Factory3":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Factory4":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             case "Factory5":
-                thebug = "Containment Protocol";
+                enviroability = "Containment Protocol";
                 break;
             //Nightshade
             case "Nightshade":
-                thebug = "Enviro Spy Sense";
+                enviroability = "Enviro Spy Sense";
                 break;
             //Slums
             case "Scene1":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "Slums2":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "Slums3":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "Slums4":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "SlumsInterior":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             //Swamps
             case "Swamp1":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "Swamp2":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "Swamp3":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "Swamp4":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "RhomuBonusSwampForest1":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             case "RhomuBonusSwampForest2":
-                thebug = "Sludge";
+                enviroability = "Sludge";
                 break;
             //base dungeon
             case "Rebel2":
-                thebug = "Enviro-Drench";
+                enviroability = "Enviro-Drench";
                 break;
             case "BaseDungeon1":
-                thebug = "Enviro-Drench";
+                enviroability = "Enviro-Drench";
                 break;
             case "BaseDungeon2":
-                thebug = "Enviro-Drench";
+                enviroability = "Enviro-Drench";
                 break;
             case "BaseDungeon3":
-                thebug = "Enviro-Drench";
+                enviroability = "Enviro-Drench";
                 break;
             case "BaseDungeon4":
-                thebug = "Enviro-Drench";
+                enviroability = "Enviro-Drench";
                 break;
             //Sue
             case "Tunnel1":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "Tunnel2":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "Tunnel2 Sue":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "Tunnel3":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "Tunnel4":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "Sue1":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "Sue2":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "Sue3":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "Sue4":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             //Ghost
             case "GhostTown1":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "GhostTownEntry1":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "GhostTownEntry2":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "GhostTownInside1":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "GhostTownInside2":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "GhostTownInside3":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "GhostTownInside4":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             case "GhostTownInside5":
-                thebug = "Enviro-Protect";
+                enviroability = "Enviro-Protect";
                 break;
             //Ghost Cave
             case "GhostCave1":
-                thebug = "Enviro-Freeze";
+                enviroability = "Enviro-Freeze";
                 break;
             case "GhostCave2":
-                thebug = "Enviro-Freeze";
+                enviroability = "Enviro-Freeze";
                 break;
             case "GhostCave3":
-                thebug = "Enviro-Freeze";
+                enviroability = "Enviro-Freeze";
                 break;
             case "GhostCave4":
-                thebug = "Enviro-Freeze";
+                enviroability = "Enviro-Freeze";
                 break;
             default:
-                thebug = "Spring of Life";
+                enviroability = "Spring of Life";
                 break;
         }
 
-        return thebug;
+        return enviroability;
 
     }
 

@@ -26,8 +26,8 @@ public class AbilityMenuCursor : MonoBehaviour {
 		tabcursor = 0;
 		// -1 means nothing confirmed yet; callers read resultint after a Confirm press.
 		resultint = -1;
-		gamecontrolobj = (GameObject)GameObject.Find("GameControl");
-		theAbilityLayer = (GameObject)GameObject.Find("MyMainMenuAbilityLayer");
+		gamecontrolobj = GameObject.Find("GameControl");
+		theAbilityLayer = GameObject.Find("MyMainMenuAbilityLayer");
 	}
 	
 	// Update is called once per frame

@@ -10,8 +10,8 @@ public class AlertBar : MonoBehaviour {
 	public int whichslot;
 	public int enemynumber;
 	
-	private float MaxHP = 0;
-	private float currentHP = 0;
+	private float maxalert = 0;
+	private float currentalert = 0;
 	private float timer = 0;
 
 	private float tempclip = 0;
@@ -55,7 +55,7 @@ public class AlertBar : MonoBehaviour {
 			if(name == ("HackAlertFill" + i.ToString())) enemynumber = i;
 		}
 		
-		MaxHP = 100;
+		maxalert = 100;
 		
 		mygamecontrol = GameObject.Find("GameControl");
 		myhackbattleobj = GameObject.Find("HackBattle");	
@@ -82,11 +82,11 @@ public class AlertBar : MonoBehaviour {
 		{
 			timer += Time.deltaTime;
 
-			currentHP = myhackbattleobj.GetComponent<HackGeneral>().alertpercent[enemynumber];
+			currentalert = myhackbattleobj.GetComponent<HackGeneral>().alertpercent[enemynumber];
 			// Caps the fill at a full bar; values below zero are not clamped.
-			if(currentHP > MaxHP) currentHP = MaxHP;
+			if(currentalert > maxalert) currentalert = maxalert;
 			
-			targetclip = currentHP/MaxHP;
+			targetclip = currentalert/maxalert;
 			
 			// Example: going from 0 to 0.5 takes ten steps, about 1.7 s. The timer keeps running
 			// while at the target, so the first step after a change can come at once.

@@ -43,14 +43,14 @@ public class BattleDescription : MonoBehaviour {
         tempvisible = theMain.nativeres.x + (480f - theMain.nativeres.x) * 0.5f
                 - 24f - this.transform.position.x;
         // Turns the width into a 0..1 fraction of the 401-unit sprite; 316 / 401 is about 0.79.
-        float tempvisible23 = tempvisible / 401f;
+        float clipfraction = tempvisible / 401f;
         // At a native height of 240 the clip is cut back by a further 0.12 of the sprite width.
         if (theMain.nativeres.y == 240)
-            tempvisible23 -= 0.12f;
-        sprite.ClipRect = new Rect(0f, 0f, tempvisible23, 1f);
+            clipfraction -= 0.12f;
+        sprite.ClipRect = new Rect(0f, 0f, clipfraction, 1f);
         // The edge piece sits exactly where the clipped sprite ends, so it always uses the same
         // fraction times 401.
-        theEdge.transform.localPosition = new Vector3(tempvisible23 * 401f,0f,0f);
+        theEdge.transform.localPosition = new Vector3(clipfraction * 401f,0f,0f);
     }
     public void MakeVisible()
     {

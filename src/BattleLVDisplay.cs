@@ -32,7 +32,7 @@ public class BattleLVDisplay : MonoBehaviour {
 		if (gamecontrolobj.GetComponent<GameController>().submode=="Victory")
 		{
 			int templv=transform.parent.GetComponent<NewBattlePortrait>().GetTempLV();
-			int temp4=transform.parent.GetComponent<NewBattlePortrait>().whichslot;
+			int slot=transform.parent.GetComponent<NewBattlePortrait>().whichslot;
 			if (templv!=0)
 			{
 				// MyBattle is looked up again if it was absent at Start.
@@ -43,7 +43,7 @@ public class BattleLVDisplay : MonoBehaviour {
 				// The portrait's slot indexes the battle's partytag, and that tag is the name of
 				// the character object.
 				GetComponent<ReceiveText>().SetTextPlusShadow(
-					GameObject.Find(battleobj.GetComponent<Battle>().partytag[temp4]).GetComponent<MyCharacter>().myname
+					GameObject.Find(battleobj.GetComponent<Battle>().partytag[slot]).GetComponent<MyCharacter>().myname
 					+" LV"+templv.ToString());
 			}
 			else

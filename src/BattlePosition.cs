@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Places the party and enemies at fixed spots on each map when a battle starts, then aims the
@@ -41,7 +40,6 @@ public class BattlePosition : MonoBehaviour
     CameraControl theCamera;
     Battle theBattle;
     GameObject theSprite;
-    static Dictionary<string, int> ck;
 
     void Start()
     {

@@ -355,17 +355,17 @@ public class CameraControl : MonoBehaviour {
 		Return to a sprite that is currently in the party without moving the camera world spce position.
 	*/
 	public void ReturnToLeader(int xpos, int ypos, float howlong){
-		int whereworldmanager = 0;
+		int leaderslot = 0;
 		// Every slot from Sprite0 to Sprite19 must exist with a CharSprite, or Find returns null
 		// and the call throws.
 		for( int ff = 0; ff < 20; ff++ )
 		{
 			if(GameObject.Find("Sprite" + ff.ToString()).GetComponent<CharSprite>().teamposition == 0)
 			{
-				whereworldmanager = ff;
+				leaderslot = ff;
 			}
 		}
-		transform.parent = GameObject.Find("Sprite" + whereworldmanager.ToString()).transform;
+		transform.parent = GameObject.Find("Sprite" + leaderslot.ToString()).transform;
 		isafterbattleglide = true;
 	}
 	
@@ -374,16 +374,16 @@ public class CameraControl : MonoBehaviour {
 	*/
 	public void ResetToLeader()
 	{
-		int whereworldmanager = 0;
+		int leaderslot = 0;
 		for( int ff = 0; ff < 20; ff++ )
 		{
 			if(GameObject.Find("Sprite" + ff.ToString()).GetComponent<CharSprite>().teamposition == 0)
 			{
-				whereworldmanager = ff;
+				leaderslot = ff;
 			}
 		}
 		
-		transform.parent = GameObject.Find("Sprite" + whereworldmanager.ToString()).transform;
+		transform.parent = GameObject.Find("Sprite" + leaderslot.ToString()).transform;
 		// Sets the local offset that centres the leader; z is fixed at -80.
 		transform.localPosition = new Vector3(-(int)((float)nativeresx * 0.5f) - (int)(8.0f * nativemodx) + nativeoffsetx,  -(int)((float)nativeresy * 0.5f) - (int)(16.0f  * nativemody) + nativeoffsety , -80);
 	}
@@ -392,15 +392,15 @@ public class CameraControl : MonoBehaviour {
 		Like ResetToLeader but returns smoothly.
 	*/
 	public void ReturnToLeader(float speed){
-		int whereworldmanager = 0;
+		int leaderslot = 0;
 		for( int ff = 0; ff < 20; ff++ )
 		{
 			if(GameObject.Find("Sprite" + ff.ToString()).GetComponent<CharSprite>().teamposition == 0)
 			{
-				whereworldmanager = ff;
+				leaderslot = ff;
 			}
 		}
-		transform.parent = GameObject.Find("Sprite" + whereworldmanager.ToString()).transform;
+		transform.parent = GameObject.Find("Sprite" + leaderslot.ToString()).transform;
 		// Here speed is the time in seconds that SetTargetRel spreads the glide over.
 		SetTargetRel (-(int)((float)nativeresx * 0.5f) - (int)(8.0f * nativemodx) + nativeoffsetx,  -(int)((float)nativeresy * 0.5f) - (int)(16.0f  * nativemody) + nativeoffsety, speed);
 	}
@@ -409,15 +409,15 @@ public class CameraControl : MonoBehaviour {
 		Like ResetToLeader but returns smoothly.
 	*/
 	public void ReturnToLeader(){
-		int whereworldmanager = 0;
+		int leaderslot = 0;
 		for( int ff = 0; ff < 20; ff++ )
 		{
 			if(GameObject.Find("Sprite" + ff.ToString()).GetComponent<CharSprite>().teamposition == 0)
 			{
-				whereworldmanager = ff;
+				leaderslot = ff;
 			}
 		}
-		transform.parent = GameObject.Find("Sprite" + whereworldmanager.ToString()).transform;
+		transform.parent = GameObject.Find("Sprite" + leaderslot.ToString()).transform;
 		SetTargetRel (-(int)((float)nativeresx * 0.5f) - (int)(8.0f * nativemodx) + nativeoffsetx,  -(int)((float)nativeresy * 0.5f) - (int)(16.0f  * nativemody) + nativeoffsety, 1);
 	}
 	
@@ -429,15 +429,15 @@ public class CameraControl : MonoBehaviour {
 	public void ResetPositionEvent()
 	{
 		cameraspeed = 150.0f;
-		int whereworldmanager = 0;
+		int leaderslot = 0;
 		for( int ff = 0; ff < 20; ff++ )
 		{
 			if(GameObject.Find("Sprite" + ff.ToString()).GetComponent<CharSprite>().teamposition == 0)
 			{
-				whereworldmanager = ff;
+				leaderslot = ff;
 			}
 		}
-		transform.parent = GameObject.Find("Sprite" + whereworldmanager.ToString()).transform;
+		transform.parent = GameObject.Find("Sprite" + leaderslot.ToString()).transform;
 		ResetPosition();
 	}
 	
@@ -464,15 +464,15 @@ public class CameraControl : MonoBehaviour {
 	public void ResetPositionEvent(float speed)
 	{
 		cameraspeed = speed;
-		int whereworldmanager = 0;
+		int leaderslot = 0;
 		for( int ff = 0; ff < 20; ff++ )
 		{
 			if(GameObject.Find("Sprite" + ff.ToString()).GetComponent<CharSprite>().teamposition == 0)
 			{
-				whereworldmanager = ff;
+				leaderslot = ff;
 			}
 		}
-		transform.parent = GameObject.Find("Sprite" + whereworldmanager.ToString()).transform;
+		transform.parent = GameObject.Find("Sprite" + leaderslot.ToString()).transform;
 		ResetPosition();
 	}
 	
@@ -607,17 +607,17 @@ public class CameraControl : MonoBehaviour {
 			}
 			
 			//find the sprite that is in the party as the leader
-			int whereworldmanager = 0;
+			int leaderslot = 0;
 			
 			for( int ff = 0; ff < 20; ff++ )
 			{
 				if(theSprite[ff].GetComponent<CharSprite>().teamposition == 0)
 				{
-					whereworldmanager = ff;
+					leaderslot = ff;
 				}
 			}
-			spritex = theSprite[whereworldmanager].transform.position.x;
-			spritey = theSprite[whereworldmanager].transform.position.y;
+			spritex = theSprite[leaderslot].transform.position.x;
+			spritey = theSprite[leaderslot].transform.position.y;
 			// With a parent the camera moves in the leader's local space; without one it runs the
 			// world-space glides below.
 			if(transform.parent != null)
@@ -631,7 +631,7 @@ public class CameraControl : MonoBehaviour {
 			
 				if(isafterbattleglide)
 				{
-					AfterBattleGlide(whereworldmanager);
+					AfterBattleGlide(leaderslot);
 				}
 			}
 			else

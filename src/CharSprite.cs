@@ -290,18 +290,12 @@ public class CharSprite : MonoBehaviour {
 					if(!theMain.GetComponent<GameController>().story[16])
 					{
 						autoplayanim = "Wounded";
-						var transform1 = transform;
-						Vector3 position = transform1.position;
-						position = new Vector3(226, 227, position.z);
-						transform1.position = position;
+						transform.position = new Vector3(226, 227, transform.position.z);
 					}
 					else
 					{
-						var transform1 = transform;
-						Vector3 position = transform1.position;
 						// (-1000, -1000) is the same parking spot Update uses for beaten NPCs.
-						position = new Vector3(-1000, -1000, position.z);
-						transform1.position = position;
+						transform.position = new Vector3(-1000, -1000, transform.position.z);
 					}
 				}
 			}
@@ -312,17 +306,11 @@ public class CharSprite : MonoBehaviour {
 			{
 				if(!theMain.GetComponent<GameController>().story[17])
 				{
-					var transform1 = transform;
-					Vector3 position = transform1.position;
-					position = new Vector3(876, 411, position.z);
-					transform1.position = position;
+					transform.position = new Vector3(876, 411, transform.position.z);
 				}
 				else
 				{
-					var transform1 = transform;
-					Vector3 position = transform1.position;
-					position = new Vector3(-1000, -1000, position.z);
-					transform1.position = position;
+					transform.position = new Vector3(-1000, -1000, transform.position.z);
 				}
 			}
 		}
@@ -330,11 +318,8 @@ public class CharSprite : MonoBehaviour {
 		{
 			if(name == "NPC0" || name == "NPC1" || name == "NPC2")
 			{
-				var transform1 = transform;
-				Vector3 position = transform1.position;
 				// Puts these three sprites at z 40.
-				position = new Vector3(position.x, position.y, 40);
-				transform1.position = position;
+				transform.position = new Vector3(transform.position.x, transform.position.y, 40);
 			}
 		}
 	}
@@ -1784,7 +1769,7 @@ public class CharSprite : MonoBehaviour {
 	public void WanderLookAround()
 	{
 		//generate number of times to look around 1-3
-		int test = UnityEngine.Random.Range(1, 4);
+		int lookcount = UnityEngine.Random.Range(1, 4);
 		int whichnode = 90;
 		// canwander stays false during the look-around so UpdateWander doesn't start another one;
 		// NextWander sets it back.
@@ -1794,7 +1779,7 @@ public class CharSprite : MonoBehaviour {
 		{
 			whichmove[currentmove] = string.Empty;
 		}
-		for(int i = 0;i < test;i++)
+		for(int i = 0;i < lookcount;i++)
 		{
 			whichmove[whichnode] = "Face";
 			// Range(1, 5) gives 1 to 4, which doubles into a facing code of 2, 4, 6 or 8.
@@ -2422,37 +2407,29 @@ public class CharSprite : MonoBehaviour {
 	
 	public int GetXAbsoluteMin()
 	{
-		int result = minxobst + (int)transform.position.x;
-		return result;
+		return minxobst + (int)transform.position.x;
 	}
 	public int GetXAbsoluteMax()
 	{
-		int result = maxxobst + (int)transform.position.x;
-		return result;
+		return maxxobst + (int)transform.position.x;
 	}
 	public int GetYAbsoluteMin()
 	{
-		int result = minyobst + (int)transform.position.y;
-		return result;
+		return minyobst + (int)transform.position.y;
 	}
 	public int GetYAbsoluteMax()
 	{
-		int result = maxyobst + (int)transform.position.y;
-		return result;
+		return maxyobst + (int)transform.position.y;
 	}
 	#endregion
 	#region Get Methods
 	public int GetXPosition()
 	{
-		int result = 0;
-		result = (int)transform.position.x;
-		return result;
+		return (int)transform.position.x;
 	}
 	public int GetYPosition()
 	{
-		int result = 0;
-		result = (int)transform.position.y;
-		return result;
+		return (int)transform.position.y;
 	}
 	#endregion
 	public void ActivateParticle(string thename)
@@ -4700,7 +4677,7 @@ public class CharSprite : MonoBehaviour {
 						// this frame's input.
 						lastfacing = facing;
 
-						string thescenename = theMain.GetComponent<GameController>().mode;
+						string gamemode = theMain.GetComponent<GameController>().mode;
 						if(mode != "Battle" && dontfollow == false)
 						{
 							if(battle != 0)
@@ -4712,14 +4689,14 @@ public class CharSprite : MonoBehaviour {
 								}
 							}
 							//update player joystick
-							if(teamposition == 0 && thescenename == "Map" && currentmove == 0)
+							if(teamposition == 0 && gamemode == "Map" && currentmove == 0)
 							{
 								// Player input is read only when no scripted move is running.
 								UpdateMoveLeader();
 							}
 							
 							//update the following slots
-							if(teamposition >= 1 && teamposition <= 3 && thescenename == "Map")
+							if(teamposition >= 1 && teamposition <= 3 && gamemode == "Map")
 							{
 								// Team slots 1 to 3 follow the leader's recorded path on the map.
 								UpdateFollow();

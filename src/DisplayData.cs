@@ -22,7 +22,7 @@ public class DisplayData : MonoBehaviour {
 	void Start () {
 		// The shadow flag is held off while the first text is set, then put back. This way Start
 		// never reaches into a ShadowText child.
-		bool htest = hasshadow;
+		bool savedhasshadow = hasshadow;
 		hasshadow = false;
 		who = string.Empty;
 		lasttext = string.Empty;
@@ -36,7 +36,7 @@ public class DisplayData : MonoBehaviour {
 		else{
 			SetText(string.Empty);
 		}
-		hasshadow=htest;
+		hasshadow=savedhasshadow;
 		theEquip = GameObject.Find("MyMainMenuEquipLayer");
 		theEquipDB = GameObject.Find("MyEquipDB");
 	}

@@ -184,7 +184,7 @@ public class Eyebot : MonoBehaviour
 					timer=0.0f;
 					if (ismoveleft)
 					{
-						transform.localPosition=new Vector3((float)(transform.localPosition.x-1.0f),(float)(transform.localPosition.y),(float)(transform.localPosition.z));
+						transform.localPosition=new Vector3(transform.localPosition.x-1.0f,transform.localPosition.y,transform.localPosition.z);
 						// The exact float compare works because the start is a whole number and
 						// each step is 1.0.
 						if (transform.localPosition.x==-13.0f)
@@ -195,7 +195,7 @@ public class Eyebot : MonoBehaviour
 					}
 					else
 					{
-						transform.localPosition=new Vector3((float)(transform.localPosition.x+1.0f),(float)(transform.localPosition.y),(float)(transform.localPosition.z));
+						transform.localPosition=new Vector3(transform.localPosition.x+1.0f,transform.localPosition.y,transform.localPosition.z);
 						if (transform.localPosition.x==13.0f)
 						{
 							ismoving=false;

@@ -175,8 +175,8 @@ public partial class GameController : MonoBehaviour
 
 						}
 				}
-				string ecraft = "";
-				string garthenetown = "";
+				string whichenemy = "";
+				string enemysong = "";
 				submode = "ATB";
 				
 				GameObject.Find("MyNewMusic").GetComponent<CSCMusic>().EndDefeatRetry();
@@ -186,15 +186,15 @@ public partial class GameController : MonoBehaviour
 				// reads only 10, so enemytag must hold at least 20 entries or this throws.
 				for (int i = 0; i < 20; i++)
 				{
-						if (garthenetown == "")
+						if (enemysong == "")
 						{
-								ecraft = theBattle.GetComponent<Battle>().enemytag[i];
-								if (ecraft != "")
+								whichenemy = theBattle.GetComponent<Battle>().enemytag[i];
+								if (whichenemy != "")
 								{
 										// Throws if the tagged enemy object is not in the scene.
 										// If that enemy's song is empty, the search goes on to the
 										// next tagged slot.
-										garthenetown = GameObject.Find(ecraft).GetComponent<CharSprite>().song;
+										enemysong = GameObject.Find(whichenemy).GetComponent<CharSprite>().song;
 		
 								}
 			
@@ -208,10 +208,10 @@ public partial class GameController : MonoBehaviour
 		
 				// With no enemy song found, the parameterless overload plays the default battle
 				// song.
-				if (garthenetown != "")
+				if (enemysong != "")
 				{
 		
-						GameObject.Find("MyNewMusic").GetComponent<CSCMusic>().PlayBattleSong(garthenetown);
+						GameObject.Find("MyNewMusic").GetComponent<CSCMusic>().PlayBattleSong(enemysong);
 		
 				}
 				else

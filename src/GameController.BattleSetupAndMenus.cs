@@ -806,19 +806,19 @@ public partial class GameController : MonoBehaviour {
 
     /// <summary>
     /// The left/right arrow is shown only when the highlighted item has passives. For a Shield the
-    /// count goes to the second passive highlight instead and anexttype stays 0, so the arrow is
+    /// count goes to the second passive highlight instead and passivecount stays 0, so the arrow is
     /// always hidden.
     /// </summary>
     private void DetermineSubEquipRightArrowVisibility()
     {
-        int anexttype = 0;
+        int passivecount = 0;
 
         if(theMenuEquip.GetComponent<MenuEquip>().subequiptype == "Shield") {
             GameObject.Find("MyMainMenuEquipSubHighlightPassiveSecond").GetComponent<HighlightMenu>().SetUp(theEquipDB.GetComponent<NewEquipData>().HowManyPassive(theSubEquip.GetComponent<MidscrollMenu>().WhatsinSlot(theSubEquip.GetComponent<MidscrollMenu>().cursor)));
         }
-        else { anexttype = theEquipDB.GetComponent<NewEquipData>().HowManyPassive(theSubEquip.GetComponent<MidscrollMenu>().WhatsinSlot(theSubEquip.GetComponent<MidscrollMenu>().cursor)); }
+        else { passivecount = theEquipDB.GetComponent<NewEquipData>().HowManyPassive(theSubEquip.GetComponent<MidscrollMenu>().WhatsinSlot(theSubEquip.GetComponent<MidscrollMenu>().cursor)); }
 
-        if(anexttype == 0) {GameObject.Find("MyMainMenuEquipSubLeftRightArrow").GetComponent<Visible>().MakeInvisible();}
+        if(passivecount == 0) {GameObject.Find("MyMainMenuEquipSubLeftRightArrow").GetComponent<Visible>().MakeInvisible();}
         else {GameObject.Find("MyMainMenuEquipSubLeftRightArrow").GetComponent<Visible>().MakeVisible();}
     }
 

@@ -222,8 +222,8 @@ public partial class GameController : MonoBehaviour {
 			// direction skips it entirely.
 			if(theGateData.isbusy || scenename=="Scene0" || scenename=="Title"){
 				if(!didtele){
-					int tempx=(int)theGateData.startx;
-					int tempy=(int)theGateData.starty;
+					int tempx=theGateData.startx;
+					int tempy=theGateData.starty;
 					string tempdirection=theGateData.scenedirection;
 					int tempxup=0;
 					int tempyup=0;
@@ -452,8 +452,7 @@ public partial class GameController : MonoBehaviour {
 	/// Only map 0 sets a size, 1024 by 1024. Any other map leaves mapwidth and mapheight unchanged.
 	/// </summary>
 	void CheckMapSize(){
-		int whichmap=map;
-		switch(whichmap){
+		switch(map){
 		case 0:
 			mapwidth=1024;
 			mapheight=1024;

@@ -919,8 +919,8 @@ public partial class GameController : MonoBehaviour
 	/// </summary>
 	public void DetermineResolutions()
 	{
-		int theH = 0;
-		int theS = 0;
+		int maxwidth = 0;
+		int maxheight = 0;
 
 		
 		myresolutions = Screen.resolutions;
@@ -939,14 +939,14 @@ public partial class GameController : MonoBehaviour
 			
 			// The widest mode is kept. When several modes share that width, the first height
 			// listed wins, for example 1920x1080 before 1920x1200.
-			if(res.width > theH)
+			if(res.width > maxwidth)
 			{
-				theH = res.width;
-				theS = res.height;
+				maxwidth = res.width;
+				maxheight = res.height;
 			}
 		}
 		
-		maxresolution = new Vector2(theH,theS);
+		maxresolution = new Vector2(maxwidth,maxheight);
 		
 		
 		myresolutionsize = new Vector2[thecounter];

@@ -59,7 +59,7 @@ public class ItemData : MonoBehaviour {
 	/// </summary>
 	public int FindItem(string whichitem){
 
-		int wow = 0;
+		int foundindex = 0;
 
 
 
@@ -68,7 +68,7 @@ public class ItemData : MonoBehaviour {
 			if(name[i] == whichitem){
 
 
-				wow = i;
+				foundindex = i;
 			
 
 
@@ -78,7 +78,7 @@ public class ItemData : MonoBehaviour {
 		}
 
 
-		return wow;
+		return foundindex;
 
 	}
 

@@ -249,7 +249,7 @@ public class Menu : MonoBehaviour
 		// Moves are worked on a copy and only written to cursor once a non-empty slot is found.
 		int thecursor = cursor;
 		int thespot = currentpage;
-		bool causesprinting = true;
+		bool directcursor = true;
 		
 		// If you're on the other menu, use its rules for determining when you should move by 1
 		if (ischaractermenu)
@@ -258,7 +258,7 @@ public class Menu : MonoBehaviour
 			// step through the vertical order.
 			if (thebutton == "Up" || thebutton == "Down")
 			{
-				causesprinting = false;
+				directcursor = false;
 			}
 			
 			if(thebutton == "Left")
@@ -271,7 +271,7 @@ public class Menu : MonoBehaviour
 				thebutton = "Down";
 			}
 			
-			if (!causesprinting)
+			if (!directcursor)
 			{
 				bool foundislocal = false;
 				for (int a=0; a<20; a++)
@@ -313,7 +313,7 @@ public class Menu : MonoBehaviour
 						// The character / command decisions
 						if (ischaractermenu)
 						{
-							if (causesprinting)
+							if (directcursor)
 							{
 								cursor = thecursor;
 							}
@@ -383,7 +383,7 @@ public class Menu : MonoBehaviour
 						// The character / command decisions
 						if (ischaractermenu)
 						{
-							if (causesprinting)
+							if (directcursor)
 							{
 								cursor = thecursor;
 							}

@@ -420,16 +420,16 @@ public class MenuAbility : MonoBehaviour {
 		}
 		else
 		{
-			int thesk = 0;
-			thesk = theAbility.GetComponent<AbilityData>().FindAbility(ability);
-			GameObject.Find("MyMainMenuAbilityLeftAbilityName").GetComponent<DisplayData>().SetText(theAbility.GetComponent<AbilityData>().nickname[thesk]);
-			if (theAbility.GetComponent<AbilityData>().longdescription[thesk] != "")
-				GameObject.Find("MyMainMenuAbilityLeftAbilityDescription").GetComponent<DisplayData>().SetText(theAbility.GetComponent<AbilityData>().longdescription[thesk]);
+			int abilityindex = 0;
+			abilityindex = theAbility.GetComponent<AbilityData>().FindAbility(ability);
+			GameObject.Find("MyMainMenuAbilityLeftAbilityName").GetComponent<DisplayData>().SetText(theAbility.GetComponent<AbilityData>().nickname[abilityindex]);
+			if (theAbility.GetComponent<AbilityData>().longdescription[abilityindex] != "")
+				GameObject.Find("MyMainMenuAbilityLeftAbilityDescription").GetComponent<DisplayData>().SetText(theAbility.GetComponent<AbilityData>().longdescription[abilityindex]);
 			else
-				GameObject.Find("MyMainMenuAbilityLeftAbilityDescription").GetComponent<DisplayData>().SetText(theAbility.GetComponent<AbilityData>().description[thesk]);
+				GameObject.Find("MyMainMenuAbilityLeftAbilityDescription").GetComponent<DisplayData>().SetText(theAbility.GetComponent<AbilityData>().description[abilityindex]);
 			for (int n = 0; n < 5; n++)
 			{
-				GameObject.Find("MyMainMenuAbilityLeftVitalStat" + n).GetComponent<DisplayData>().SetText(theAbility.GetComponent<AbilityData>().vitalstat[thesk,n]);
+				GameObject.Find("MyMainMenuAbilityLeftVitalStat" + n).GetComponent<DisplayData>().SetText(theAbility.GetComponent<AbilityData>().vitalstat[abilityindex,n]);
 			}
 		}
 	}

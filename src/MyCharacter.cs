@@ -1467,8 +1467,7 @@ public class MyCharacter : MonoBehaviour {
 	}
 
 	public float TrueAbility() {
-		float returnmod = 1;
-		return returnmod;
+		return 1;
 	}
 	public float TrueProgram() {
 		float returnmod = 1;
@@ -2850,7 +2849,7 @@ public class MyCharacter : MonoBehaviour {
 	/// </summary>
 	public string DetermineEnemyHealTarget() {
 		string target = string.Empty;
-		string bestuse = this.name;
+		string selfname = this.name;
 		
 		for (int i = 0; i < 10; i++) {
 			if (theBattle.enemytag [i] != null && theBattle.enemytag [i] != string.Empty && theBattle.theEnemy[i].GetComponent<MyCharacter>().HP != 0 && theBattle.enemytag [i] != this.name) {
@@ -2860,7 +2859,7 @@ public class MyCharacter : MonoBehaviour {
 			}
 		}
 		if (target == string.Empty) {
-			target = bestuse;
+			target = selfname;
 		}
 		return target;
 	}
@@ -3654,10 +3653,10 @@ public class MyCharacter : MonoBehaviour {
 		
 		int i = 0;
 		bool truereturn = true;
-		bool foundslot = true;
+		bool searching = true;
 		for (i = 0; i < 50; i++) {
 			if (PersonalEffect [i] == whicheffect) {
-				foundslot = false;
+				searching = false;
 				truereturn = false;
 				if (PersonalEffectDuration [i] < duration) {
 					PersonalEffectDuration [i] = duration;
@@ -3675,13 +3674,13 @@ public class MyCharacter : MonoBehaviour {
 			}
 		}
 		i = 0;
-		if (foundslot == true) {
-			while (foundslot == true) {
+		if (searching == true) {
+			while (searching == true) {
 				if (PersonalEffect [i] == string.Empty) {
 					PersonalEffect [i] = whicheffect;
 					PersonalEffectDuration [i] = duration;
 					PersonalEffectPower [i] = power;
-					foundslot = false;
+					searching = false;
 					OnAddBuffEffects (whicheffect, duration, power);
 					if (CheckForEquipPassive ("Buff") != -1) {
 						if (whicheffect != "Defend" && whicheffect != "Protective Barrier") {
@@ -3691,7 +3690,7 @@ public class MyCharacter : MonoBehaviour {
 				}
 				i++;
 				if (i == 50) {
-					foundslot = false;
+					searching = false;
 				}
 			}
 		}
@@ -3717,11 +3716,11 @@ public class MyCharacter : MonoBehaviour {
 		
 		int i = 0;
 		bool truereturn = true;
-		bool foundslot = true;
+		bool searching = true;
 		for (i = 0; i < 50; i++) {
 			if (PersonalEffect [i] == whicheffect) {
 				
-				foundslot = false;
+				searching = false;
 				truereturn = false;
 				if (PersonalEffectDuration [i] < duration) {
 					PersonalEffectDuration [i] = duration;
@@ -3729,16 +3728,16 @@ public class MyCharacter : MonoBehaviour {
 			}
 		}
 		i = 0;
-		if (foundslot == true) {
-			while (foundslot == true) {
+		if (searching == true) {
+			while (searching == true) {
 				if (PersonalEffect [i] == string.Empty) {
 					PersonalEffect [i] = whicheffect;
 					PersonalEffectDuration [i] = duration;
-					foundslot = false;
+					searching = false;
 				}
 				i++;
 				if (i == 50) {
-					foundslot = false;
+					searching = false;
 				}
 			}
 		}

@@ -480,7 +480,7 @@ public class NewAmbientAudio : MonoBehaviour {
 
 		float calculatedistance = 0;
 		int maxminfinal = 0;
-		float divisibility = 0;
+		float distancefraction = 0;
 		
 		for(int a = 0; a < 100;a ++) {
 			if(whichsong[a] != -1 && thescene == whichmap[a]) {
@@ -516,11 +516,11 @@ public class NewAmbientAudio : MonoBehaviour {
 							//Otherwise, update the distance and figure it out
 							if(calculatedistance <= maxdistance[a]) {
 								maxminfinal = maxdistance[a] - mindistance[a];
-								divisibility = (calculatedistance - mindistance[a]) / maxminfinal;
+								distancefraction = (calculatedistance - mindistance[a]) / maxminfinal;
 								
 								//Set this volume at a percentage
-								if(1.0f - divisibility > myvolume[whichsong[a]]) {
-									myvolume[whichsong[a]] = 0.75f - divisibility;
+								if(1.0f - distancefraction > myvolume[whichsong[a]]) {
+									myvolume[whichsong[a]] = 0.75f - distancefraction;
 								}
 							}
 						}

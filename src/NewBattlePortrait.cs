@@ -264,10 +264,7 @@ public class NewBattlePortrait : MonoBehaviour {
 	}
 	
 	public int GetTempLV() {
-		int result = 0;
-		result = GetComponentInChildren<XPBarNew>().currentlv;
-		
-		return result;
+		return GetComponentInChildren<XPBarNew>().currentlv;
 	}
 	
 	public void LVUp() {

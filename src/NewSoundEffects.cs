@@ -976,10 +976,10 @@ public class NewSoundEffects : MonoBehaviour {
 	public void StopSoundEffect(int which)
 	{
 		
-		bool StopSoundEffect = false;
+		bool shouldstop = false;
 		
 		
-		if (StopSoundEffect)
+		if (shouldstop)
 		{
 			GetComponent<AudioSource>().Stop();
 		}

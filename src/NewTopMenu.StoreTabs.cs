@@ -425,10 +425,10 @@ public partial class NewTopMenu : MonoBehaviour {
 			case "Shield":
 				for(int i = 0; i < 7; i++)
 				{
-					// canufind is only true in mode 1 for affordable rows. Outside that case, the
+					// canafford is only true in mode 1 for affordable rows. Outside that case, the
 					// stat numbers keep the grey or white colour from the price check instead of
 					// the compare colour.
-					bool canufind = false;
+					bool canafford = false;
 					if(whichstoremode == 1)
 					{
 						if(theEquipDB.GetComponent<NewEquipData>().EquipCost[theEquipDB.GetComponent<NewEquipData>().FindEquip(theLowerMenu.GetComponent<MidscrollMenu>().WhatsinSlot(i))] > theMain.money)
@@ -438,7 +438,7 @@ public partial class NewTopMenu : MonoBehaviour {
 						else
 						{
 							tempcolor = new Color(1,1,1,1);
-							canufind = true;
+							canafford = true;
 						}
 					}
 					else
@@ -447,7 +447,7 @@ public partial class NewTopMenu : MonoBehaviour {
 					}
 					
 					theText[13+i].GetComponent<DisplayData>().SetText(theLowerMenu.GetComponent<MidscrollMenu>().WhatsinSlot(i), tempcolor);
-					if(canufind)
+					if(canafford)
 					{
 						defaultv = theEquipDB.GetComponent<NewEquipData>().EffectValue[theEquipDB.GetComponent<NewEquipData>().FindEquip(theLowerMenu.GetComponent<MidscrollMenu>().WhatsinSlot(i)),3];
 						// Shields compare against equipment slot 1, on column 3 and then column 4.
@@ -468,7 +468,7 @@ public partial class NewTopMenu : MonoBehaviour {
 					// Column 3 values fill small texts 5..11 and column 4 values fill 12..18, one
 					// pair per visible row.
 					theSmallText[5+i].GetComponent<DisplayData>().SetText(theEquipDB.GetComponent<NewEquipData>().EffectValue[theEquipDB.GetComponent<NewEquipData>().FindEquip(theLowerMenu.GetComponent<MidscrollMenu>().WhatsinSlot(i)),3].ToString(), tempcolor);
-					if(canufind)
+					if(canafford)
 					{
 						defaultv = theEquipDB.GetComponent<NewEquipData>().EffectValue[theEquipDB.GetComponent<NewEquipData>().FindEquip(theLowerMenu.GetComponent<MidscrollMenu>().WhatsinSlot(i)),4];
 						origv = theEquipDB.GetComponent<NewEquipData>().EffectValue[theEquipDB.GetComponent<NewEquipData>().FindEquip(theMyCharacter[who].EquipmentSlotted[1]),4];

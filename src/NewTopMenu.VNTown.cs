@@ -272,11 +272,7 @@ public partial class NewTopMenu : MonoBehaviour
     /// </summary>
     public void DisplayMenuTown()
     {
-        int switchin = -1;
-
-        switchin = theLowerMenu.GetComponent<MidscrollMenu>().choiceint[theLowerMenu.GetComponent<MidscrollMenu>().topspot + theLowerMenu.GetComponent<MidscrollMenu>().cursor];
-
-        DisplayTown(switchin);
+        DisplayTown(theLowerMenu.GetComponent<MidscrollMenu>().choiceint[theLowerMenu.GetComponent<MidscrollMenu>().topspot + theLowerMenu.GetComponent<MidscrollMenu>().cursor]);
     }
 
     /// <summary>

@@ -191,7 +191,7 @@ public class Obstruction : MonoBehaviour {
 		cameramaxx = x + 355;
 		cameramaxy = y + 210;
 
-		int reset = 0;
+		int spotcount = 0;
 
 		finalonscreenspot = 0;
 
@@ -207,9 +207,9 @@ public class Obstruction : MonoBehaviour {
 			{
 				// Only the first 50 spots in range fit; a view holding more would run past the
 				// array.
-				onscreenspot[reset].x = battlespot[start].x;
-				onscreenspot[reset].y = battlespot[start].y;
-				reset += 1;
+				onscreenspot[spotcount].x = battlespot[start].x;
+				onscreenspot[spotcount].y = battlespot[start].y;
+				spotcount += 1;
 				finalonscreenspot += 1;
 			}
 		}

@@ -1353,15 +1353,15 @@ public class PressA : MonoBehaviour {
     /// </summary>
     public void AddChest(string name)
     {
-        bool search = false;
+        bool found = false;
         for (int i = 0; i < 10; i++)
         {
-            if (!search)
+            if (!found)
             {
                 if (chestobjs[i] == string.Empty)
                 {
                     chestobjs[i] = name;
-                    search = true;
+                    found = true;
                 }
             }
         }
@@ -1466,14 +1466,14 @@ public class PressA : MonoBehaviour {
     public void AddStoryTrue(int whichstory)
     {
         int spot = 0;
-        bool search = false;
+        bool found = false;
         for (int i = 0; i < 5; i++)
         {
-            if (!search && storyrequirementtrue[current,i] == -1)
+            if (!found && storyrequirementtrue[current,i] == -1)
             {
                 spot = i;
                 storyrequirementtrue[current,i] = whichstory;
-                search = true;
+                found = true;
             }
         }
     }
@@ -1481,14 +1481,14 @@ public class PressA : MonoBehaviour {
     public void AddStoryFalse(int whichstory)
     {
         int spot = 0;
-        bool search = false;
+        bool found = false;
         for (int i = 0; i < 5; i++)
         {
-            if (!search && storyrequirementfalse[current, i] == -1)
+            if (!found && storyrequirementfalse[current, i] == -1)
             {
                 spot = i;
                 storyrequirementfalse[current, i] = whichstory;
-                search = true;
+                found = true;
             }
         }
     }
@@ -1498,14 +1498,14 @@ public class PressA : MonoBehaviour {
     /// </summary>
     public bool LetsPress()
     {
-        bool tellapple = false;
+        bool pressaccepted = false;
         int donum = 0;
         if (!iseventrunning && delaytimer == 0 && canpressa)  
         {
             // Set before dispatching so that a second press in the same frame, or before
             // GameController reports the event, cannot start it again.
             iseventrunning = true;
-            tellapple = true;
+            pressaccepted = true;
             // Records the probe point of this press. After the event, Update keeps the prompt
             // hidden until the probe moves off this point.
             lastposx = checkx;
@@ -1636,7 +1636,7 @@ public class PressA : MonoBehaviour {
             }
             checklastpos = true;
         }
-        return tellapple;
+        return pressaccepted;
     }
 
 

@@ -92,16 +92,16 @@ public class ReceiveText : MonoBehaviour {
 	}
 	
 	public void DisplayAllText(){
-		bool waiting = false;
+		bool drained = false;
 		// Drains the whole remaining text in one call, then commits once instead of once per
 		// character.
-		while (!waiting){
+		while (!drained){
 			if (theTextManager.textremaining != string.Empty){
 				textMesh.text += theTextManager.NextCharacter();
 			} else {
 				receivingtext = false;
 				timer = 0;
-				waiting = true;
+				drained = true;
 			}
 		}
 		lasttext = textMesh.text;

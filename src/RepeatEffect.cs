@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Replays a lasting ability over several turns. currentmove drives Update: 0 starts a turn, 1
@@ -33,8 +32,6 @@ public class RepeatEffect : MonoBehaviour {
 	public GameObject theDrone;
 	public GameObject temporary;
 
-	private static Dictionary<string, int> bv;
-	private static Dictionary<string, int> bw;
 	
 	void Start () {
 		particlename = string.Empty;

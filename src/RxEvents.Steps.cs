@@ -5,7 +5,7 @@ using UnityEngine;
 public partial class RxEvents : MonoBehaviour
 {
 	// The table from a step's action name to its case in Update, built on first use.
-	private static Dictionary<string, int> ea;
+	private static Dictionary<string, int> actioncases;
 
 	/// <summary>
 	/// Runs the finale for the first chapter whose start flag is set and whose finale flag is not,
@@ -396,7 +396,7 @@ public partial class RxEvents : MonoBehaviour
 					{
 						// The lookup table is static and built once on first use. Each number must
 						// match its case in the switch below.
-						if (RxEvents.ea == null)
+						if (RxEvents.actioncases == null)
 						{
 							Dictionary<string, int> dictionary = new Dictionary<string, int>(34);
 							// An empty action marks the end of the queue.
@@ -434,10 +434,10 @@ public partial class RxEvents : MonoBehaviour
 							dictionary.Add("Trophy", 31);
 							dictionary.Add("Sound", 32);
 							dictionary.Add("StartNG", 33);
-							RxEvents.ea = dictionary;
+							RxEvents.actioncases = dictionary;
 						}
 						int num;
-						if (RxEvents.ea.TryGetValue(key, out num))
+						if (RxEvents.actioncases.TryGetValue(key, out num))
 						{
 							switch (num)
 							{

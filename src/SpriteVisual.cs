@@ -673,9 +673,7 @@ public class SpriteVisual : MonoBehaviour {
 	
 	public bool CheckJumping()
 	{
-		bool ret = false;
-		ret = isjumping;
-		return ret;
+		return isjumping;
 	}
 	
 	public bool CheckAnimation(string animation)

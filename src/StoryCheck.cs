@@ -46,12 +46,10 @@ public class StoryCheck : MonoBehaviour
 	/// </summary>
 	public bool FinishString()
 	{
-		bool result = true;
 		this.checkstring = string.Empty;
 		this.runningstory = true;
 		this.isdone = true;
-		result = true;
-		return result;
+		return true;
 	}
 
 	/// <summary>

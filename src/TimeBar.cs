@@ -363,9 +363,9 @@ public class TimeBar : MonoBehaviour {
 		bool stopwhile = false;
 		int k;
 
-		bool stuff = false;
+		bool done = false;
 
-		while (stuff == false) {
+		while (done == false) {
 			// Reset the lowest value.
 			lowest = 999999999;
 
@@ -467,7 +467,7 @@ public class TimeBar : MonoBehaviour {
 
 			recordplace ++;
 			if (recordplace == 10){
-				stuff = true;
+				done = true;
 			}
 		}
 	}

@@ -23,10 +23,9 @@ public class WanderLab1 : MonoBehaviour {
 		}
 
 		current = 0;
-		string ut = name;
 		// A name with no case leaves all nodes at (0,0) with no targets and the default pause
 		// settings.
-		switch (ut) {
+		switch (name) {
 			case "Example":
 			{
 			SetPause(3, 3.5f, 20);

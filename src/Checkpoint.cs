@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class Checkpoint : MonoBehaviour {
 	// Use this for initialization
@@ -6,9 +7,9 @@ public class Checkpoint : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Busy-waits on the calling thread until Y is pressed.
+	/// A coroutine that waits, a frame at a time, until Y is pressed.
 	/// </summary>
-	public void LetsWait()
+	public IEnumerator LetsWait()
 	{
 		bool anykey = false;
 		while(!anykey)
@@ -17,6 +18,7 @@ public class Checkpoint : MonoBehaviour {
 			{
 				anykey = true;
 			}
+			yield return null;
 		}
 	}
 

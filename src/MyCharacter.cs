@@ -4026,7 +4026,6 @@ public class MyCharacter : MonoBehaviour {
 		if (healmod < 1 && theMain.storyint [17] == 3) {
 			healmod = 1;
 		}
-		healmod = 0.5f;
 		if (this.HP < 0) {
 			hptogain = (int)(hptogain * healmod);
 		}

@@ -338,6 +338,10 @@ public class BattleTests
 		Cthulhu.HP = 10;
 		Cthulhu.GainHP(99999);
 		Assert.Equal(Cthulhu.TrueMaxHP(), Cthulhu.HP);
+		// Below zero, a heal is scaled by the ability's multiplier for the fallen (1 as SetMyHeal sets it).
+		Cthulhu.HP = -10;
+		Cthulhu.GainHP(40, 1f);
+		Assert.Equal(30, Cthulhu.HP);
 		Assert.Empty(Engine.errors);
 	}
 

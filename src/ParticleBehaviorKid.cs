@@ -23,12 +23,12 @@ public class ParticleBehaviorKid : MonoBehaviour
 		anim = GetComponent<tk2dSpriteAnimator>();
 		sprite = GetComponent<tk2dSprite>();
 		base.transform.localPosition = new Vector3(base.transform.localPosition.x, base.transform.localPosition.y, base.transform.localPosition.z);
-		// An animation already playing is not restarted, and whichanim is then left as it was.
+		// An animation already playing is not restarted.
 		if (!anim.IsPlaying(mywhichanim))
 		{
 			anim.Play(mywhichanim);
-			whichanim = mywhichanim;
 		}
+		whichanim = mywhichanim;
 		base.transform.parent.GetComponent<ParticleBehavior>().isactive = true;
 		isactive = true;
 	}
@@ -41,8 +41,8 @@ public class ParticleBehaviorKid : MonoBehaviour
 		if (!anim.IsPlaying(mywhichanim))
 		{
 			anim.Play(mywhichanim);
-			whichanim = mywhichanim;
 		}
+		whichanim = mywhichanim;
 		base.transform.parent.GetComponent<ParticleBehavior>().isactive = true;
 		isactive = true;
 	}

@@ -136,11 +136,11 @@ public class AmbientAudio : MonoBehaviour {
 		SetSong("Conveyer Belt");
 		
 		
-		// AddStoryTrue must come after SetSong: it writes to the current slot, which SetSong has
-		// already advanced, so the flag lands on the next entry, here the Start6 zone.
+		// AddStoryTrue must come before SetSong: it writes to the current slot, which SetSong
+		// closes and advances.
 		SetLocation("Agency4");
-		SetSong("Windy Radio Machine");
 		AddStoryTrue(106);
+		SetSong("Windy Radio Machine");
 		
 		SetLocation("Start6");
 		SetSong("Siren Close");

@@ -165,8 +165,8 @@ public class NewAmbientAudio : MonoBehaviour {
 
 		//Nighttime
 		SetLocation ("Agency4");
-		SetSong ("Windy Radio Machine");
 		AddStoryTrue (106);
+		SetSong ("Windy Radio Machine");
 
 		//Grass Level
 		SetLocation ("Start6");

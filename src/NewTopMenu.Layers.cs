@@ -37,9 +37,9 @@ public partial class NewTopMenu : MonoBehaviour {
 		
 		theHighlight[1].GetComponent<Visible>().MakeVisible();
 		
-		UpdatePassiveDescription();
-		// Reset after the description update, so the first passive row is the active one.
+		// Reset before the description update, so the first passive row is the active one.
 		currentpassivemenu = 0;
+		UpdatePassiveDescription();
 	}
 	
 	public void MakeVisibleTopLayer()

@@ -44,12 +44,19 @@ public class Blink : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// The renderer is forced to match isactive every frame, so outside MakeVisible or
-		// MakeInvisible calls last only until the next Update.
+		// While active, the renderer is on for 0.4 seconds and off for 0.1, the rhythm of the
+		// menu's flashing cursor; while inactive it is kept off.
 		if (isactive)
 		{
-			if (!isvisible)
+			timer += Time.deltaTime;
+			if (isvisible && timer >= 0.4f)
 			{
+				timer -= 0.4f;
+				MakeInvisible();
+			}
+			else if (!isvisible && timer >= 0.1f)
+			{
+				timer -= 0.1f;
 				MakeVisible();
 			}
 		}

@@ -25,6 +25,11 @@ public class StoryEventsTests
 		Play.Send("wait 30");
 		Assert.Equal(-2, Events.currentevent);
 		Assert.Contains("I'm Alyssa and I'm the star!", GameObject.Find("TextBoxText").GetComponent<tk2dTextMesh>().shown);
+		// While the whole line is out, the confirm icon blinks.
+		MeshRenderer icon = GameObject.Find("TextBoxConfirmIcon").GetComponent<MeshRenderer>();
+		bool on = false, off = false;
+		for (int i = 0; i < 40; i++) { Program.Run(1); on |= icon.enabled; off |= !icon.enabled; }
+		Assert.True(on && off);
 		Play.Send("confirm");
 		Assert.Equal(-2, Events.currentevent);
 		Assert.Contains("Lauren's the name!", GameObject.Find("TextBoxText").GetComponent<tk2dTextMesh>().shown);
